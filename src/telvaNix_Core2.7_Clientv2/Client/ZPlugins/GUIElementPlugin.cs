@@ -1,0 +1,182 @@
+using System;
+using EncDecHandler;
+using CommonInterfaces;
+using GUIFuncLib;
+
+namespace CyreZo
+{
+	public class GUIElementPlugin :IGUIPlugin,IGUIPluginExtension
+	{	
+        private const int INT_ACT_PLUGIN_CODE=1000;//Header code for this plugin
+
+        #region IGUIPlugin Members
+
+        public bool IsActSupported(int actCode)
+        {
+            bool isSupported=false;
+            try
+            {
+                if(actCode==INT_ACT_PLUGIN_CODE)
+                    isSupported=true;
+            }
+            catch (Exception err)
+            {
+                ActiveBugsHandler.Log(err,"CyreZo");  
+            }
+            return isSupported;
+        }
+
+        /// <summary>
+        /// Action implementations by Plugin
+        /// </summary>
+        /// <param name="actCode"></param>
+        /// <param name="arguments"></param>
+        /// <returns></returns>
+        public object[] PerformAct(int actCode, object[] arguments)
+        {
+            if (actCode == INT_ACT_PLUGIN_CODE && arguments!=null)
+            {
+                 if (arguments[0].ToString() == "OPENLOGS")
+                 {
+                     FrmLogFiles frmLogFilesTemp = new FrmLogFiles();
+                     frmLogFilesTemp.TopMost = DataHandler.ZMPreferences.MelsatiaPreferences.AlwaysOnTop;
+                     frmLogFilesTemp.ShowDialog((System.Windows.Forms.IWin32Window)guiPluginController);
+                 }
+                 if (arguments[0].ToString() == "OPENDIAGNOSTICS")
+                 {
+                     FrmDiagnostics frmDiagnosticsTemp = new FrmDiagnostics();
+                     guiPluginController.ShowMDIClient(frmDiagnosticsTemp);
+                 }
+                if (arguments[0].ToString() == "OPENPREFERENCES")
+                {
+                    FrmPreferences frmPreferencesTemp = new FrmPreferences();
+                    guiPluginController.ShowMDIClient(frmPreferencesTemp);
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Action implementations by Plugin
+        /// </summary>
+        /// <param name="actCode"></param>
+        /// <param name="arguments"></param>
+        /// <returns></returns>
+        public object[] PerformAct(int actCode, object[] arguments, out string flag)
+        {
+            flag = "";
+            return null;
+        }  
+
+        /// <summary>
+        /// Method to Unload the Menus added by the Plugin
+        /// </summary>
+        public void UnloadMenus()
+        {
+            try
+            {
+                if (guiPluginController != null)
+                {
+                }
+
+                if (guiPluginMenus != null)
+                    guiPluginMenus.Clear();
+            }
+            catch (Exception err)
+            {  
+                ActiveBugsHandler.Log(err,"CyreZo");
+            }
+        }  
+
+        /// <summary>
+        /// Method to load the Menus which has to be added by the Plugin
+        /// </summary>
+        public GUIPluginMenus LoadMenus()
+        {
+            try
+            {
+                
+            }
+            catch (Exception err)
+            {
+                ActiveBugsHandler.Log(err,"CyreZo"); 
+                      
+            }
+            return guiPluginMenus;
+        }
+
+        public void SetControllerRef(IGUIPluginController refToController)
+        {
+            try
+            {
+                if(refToController!=null)
+                    guiPluginController=refToController;
+                else
+                    ActiveBugsHandler.Log(LogInfoLevel.INFO, "refToController is Null.","CyreZo");
+            }
+            catch (Exception err)
+            {
+                ActiveBugsHandler.Log(err, "CyreZo");  
+            }
+        }
+
+        #endregion
+
+        private GUIPluginMenu mnuLogFiles;
+        private GUIPluginMenu mnuDiagnostics;
+        private GUIPluginMenu mnuPreferences;
+        private GUIPluginMenu mnuAppProfMgr;
+        private GUIPluginMenu mnuPassword;
+        private GUIPluginMenu mnuVPNMgr;
+
+        private Crownwood.DotNetMagic.Menus.MenuCommand menuCommandLogFiles;
+        private Crownwood.DotNetMagic.Menus.MenuCommand menuCommandDiagnostics;
+        private Crownwood.DotNetMagic.Menus.MenuCommand menuCommandPreferences;
+        private Crownwood.DotNetMagic.Menus.MenuCommand menuCommandAppProfMgr;
+        private Crownwood.DotNetMagic.Menus.MenuCommand menuCommandPassword;
+        private Crownwood.DotNetMagic.Menus.MenuCommand menuCommandVPNMgr;
+
+        internal static IGUIPluginController guiPluginController = null;
+
+        private GUIPluginMenus guiPluginMenus = null;       
+
+        private void menuCommandLogFiles_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                FrmLogFiles frmLogFilesTemp = new FrmLogFiles();
+                if (DataHandler.ZMPreferences.MelsatiaPreferences.AlwaysOnTop)
+                    frmLogFilesTemp.TopMost = true;
+                frmLogFilesTemp.ShowDialog((System.Windows.Forms.IWin32Window)guiPluginController);
+            }
+            catch (Exception err)
+            {
+                ActiveBugsHandler.Log(err, "CyreZo");
+            }
+        }
+
+        private void menuCommandDiagnostics_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                FrmDiagnostics frmDiagnosticsTemp = new FrmDiagnostics();
+                guiPluginController.ShowMDIClient(frmDiagnosticsTemp);
+            }
+            catch (Exception err)
+            {
+                ActiveBugsHandler.Log(err, "CyreZo");
+            }
+        }
+
+        private void menuCommandPreferences_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+            }
+            catch (Exception err)
+            {
+                ActiveBugsHandler.Log(err, "CyreZo");
+            }
+        }
+	}
+}
