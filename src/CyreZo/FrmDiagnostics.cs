@@ -7,10 +7,6 @@ using System.IO;
 using System.Runtime.Serialization;
 
 using FensaniaUtilityLib;
-using FensaniaXmlLib;
-using FensaniaLicLib;
-using FensaniaDBLib;
-using FensaniaClientLib;
 
 
 namespace CyreZo
@@ -20,11 +16,11 @@ namespace CyreZo
 	/// <summary>
 	/// Shows diagnostics information for the available network bearers.
 	/// </summary>
-	public class FrmDiagnostics : DotNetMagic.Controls.MDIClientForm
+	public class FrmDiagnostics : MDIClientForm
 	{
 		private System.Data.DataTable m_dtSource;
-		private DotNetMagic.Controls.FlexPanel flexPanelLeft;
-		private DotNetMagic.Controls.FlexPanel flexPanelRight;
+		private FlexPanel flexPanelLeft;
+		private FlexPanel flexPanelRight;
 		private ZMTreeView tvwBearers;
 		private ZMDataGrid dgBearer;
 		private ImgButton imgButtonOK;
@@ -85,8 +81,8 @@ namespace CyreZo
 			// Initialize variables
 			m_SelNode = null;
 			dgBearer.ReadOnly = true;
-			this.MdiClientFormShape				= DotNetMagic.Controls.MDIClientFormShape.FormLeft;
-			this.MdiCaptionProperty				= DotNetMagic.Controls.MDIClientCaptionProperty.Top;
+			this.MdiClientFormShape				= MDIClientFormShape.FormLeft;
+			this.MdiCaptionProperty				= MDIClientCaptionProperty.Top;
 			this.BackColor						= GUIFuncLib.ActiveSkin.COLORS_FILL_NEW_PANEL_BACKGROUND;
 			this.ClientRegionColor				= System.Drawing.Color.White;
 			this.CaptionBackgroundColor			= GUIFuncLib.ActiveSkin.COLORS_FILL_PANEL_HEADER_BACKGROUND;
@@ -126,9 +122,9 @@ namespace CyreZo
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.flexPanelLeft = new DotNetMagic.Controls.FlexPanel();
+			this.flexPanelLeft = new FlexPanel();
 			this.tvwBearers = new ZMTreeView();
-			this.flexPanelRight = new DotNetMagic.Controls.FlexPanel();
+			this.flexPanelRight = new FlexPanel();
 			this.dgBearer = new ZMDataGrid();
 			this.imgButtonOK = new ImgButton();
 			this.imgButtonSave = new ImgButton();
@@ -147,7 +143,7 @@ namespace CyreZo
 			this.flexPanelLeft.DrawImage = null;
 			this.flexPanelLeft.Location = new System.Drawing.Point(16, 42);
 			this.flexPanelLeft.Name = "flexPanelLeft";
-			this.flexPanelLeft.PanelShape = DotNetMagic.Controls.FlexPanelShape.Rectangle;
+			this.flexPanelLeft.PanelShape = FlexPanelShape.Rectangle;
 			this.flexPanelLeft.Size = new System.Drawing.Size(208, 304);
 			this.flexPanelLeft.TabIndex = 3;
 			// 
@@ -173,7 +169,7 @@ namespace CyreZo
 			this.flexPanelRight.DrawImage = null;
 			this.flexPanelRight.Location = new System.Drawing.Point(224, 42);
 			this.flexPanelRight.Name = "flexPanelRight";
-			this.flexPanelRight.PanelShape = DotNetMagic.Controls.FlexPanelShape.Rectangle;
+			this.flexPanelRight.PanelShape = FlexPanelShape.Rectangle;
 			this.flexPanelRight.Size = new System.Drawing.Size(528, 304);
 			this.flexPanelRight.TabIndex = 4;
 			// 

@@ -5,7 +5,6 @@ using System.Runtime.Remoting.Messaging;
 using System.Drawing.Text;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Melsatia.Utility;
 
 namespace CyreZo
 {
@@ -166,7 +165,7 @@ namespace CyreZo
 			this.flexComboBoxDates.HorizontalItemMargin = 0;
 			this.flexComboBoxDates.ImageWidth = 0;
 			this.flexComboBoxDates.IndicatorColor = System.Drawing.Color.Black;
-			this.flexComboBoxDates.ItemSelectionMode = Melsatia.Utility.FlexListBoxSelMode.NoSelect;
+			this.flexComboBoxDates.ItemSelectionMode = FlexListBoxSelMode.NoSelect;
 			this.flexComboBoxDates.Location = new System.Drawing.Point(136, 176);
 			this.flexComboBoxDates.Name = "flexComboBoxDates";
 			this.flexComboBoxDates.Size = new System.Drawing.Size(152, 23);

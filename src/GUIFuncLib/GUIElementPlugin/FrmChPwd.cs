@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DotNetMagicLocal;
-using ClientInterfaces;
+using DotNetMagicLocal = CyreZo;
 using CommonInterfaces;
-using EncDecHandler;
 
 namespace CyreZo
 {

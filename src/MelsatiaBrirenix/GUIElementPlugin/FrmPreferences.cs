@@ -5,17 +5,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Security.Principal;
 using System.Data;
-using CommonInterfaces.PocketWiFi;
-using BugsHandler;
-using ClientInterfaces;
-using ClientInterfaces.Power;
-using ClientInterfaces.System;
-using MelsatiaGUILib;
+using MelsatiaGUILib = CyreZo;
 using CommonInterfaces;
-using DataHandler;
-using GUIFuncLib;
 using Microsoft.Win32;
-using CyreZo.Source.MelsatiaPreferences;
 
 namespace CyreZo
 {
@@ -83,82 +75,82 @@ namespace CyreZo
 		{
 			InitializeComponent();
 			this.BackColor = Color.White;
-			this.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Preferences);
-			lblSafariPref.Font = GUIFuncLib.GUIFuncLib.ActiveSkin.FONTS_CAPTION_BOLD;
-			lblStandbyPref.Font = lblHiberPref.Font = GUIFuncLib.GUIFuncLib.ActiveSkin.FONTS_DATA;
-			label1.Font = label2.Font = label3.Font = txtSiteAddress.Font = lblText.Font = txtSMTPServer.Font = label7.Font = txtSupportLogs.Font = txtEmailId.Font = lblNetworkScanningTime.Font = lblSeconds.Font = label5.Font = label6.Font = label4.Font = txtUserName.Font = GUIFuncLib.GUIFuncLib.ActiveSkin.FONTS_DATA;
-			lblVPN.Font = lblEMail.Font=lblSMTP.Font=lblSMTPCred.Font= GUIFuncLib.GUIFuncLib.ActiveSkin.FONTS_DATA;
+			this.Text = GUIFuncLib.ActiveLang.getString(Common.Preferences);
+			lblSafariPref.Font = GUIFuncLib.ActiveSkin.FONTS_CAPTION_BOLD;
+			lblStandbyPref.Font = lblHiberPref.Font = GUIFuncLib.ActiveSkin.FONTS_DATA;
+			label1.Font = label2.Font = label3.Font = txtSiteAddress.Font = lblText.Font = txtSMTPServer.Font = label7.Font = txtSupportLogs.Font = txtEmailId.Font = lblNetworkScanningTime.Font = lblSeconds.Font = label5.Font = label6.Font = label4.Font = txtUserName.Font = GUIFuncLib.ActiveSkin.FONTS_DATA;
+			lblVPN.Font = lblEMail.Font=lblSMTP.Font=lblSMTPCred.Font= GUIFuncLib.ActiveSkin.FONTS_DATA;
 			chkAutoConnectToWLAN.Font = chkMinimiseOnUse.Font = chkAutoUpdate.Font = chkEnableLogs.Font = chkUsageStatistics.Font = chkLoadOnStartup.Font 
 				= optMonthly.Font = optDaily.Font = optWeekly.Font = chkAskLocAtStartup.Font = chkAskAdHoc.Font = chkShowbroadcastWifi.Font 
-				= chkAutoConnectToVPN.Font = chkLoadOnStartup.Font = chkMinimiseOnUse.Font = chkAlwaysOnTop.Font = chkHibernateStandby.Font=radioButtonDenyPower.Font = GUIFuncLib.GUIFuncLib.ActiveSkin.FONTS_DATA;
-			lblSafariPref.ForeColor = lblStandbyPref.ForeColor = lblHiberPref.ForeColor = GUIFuncLib.GUIFuncLib.ActiveSkin.COLORS_FORE_MESSAGE_TEXT;
-			chkAutoConnectToVPN.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.ConnectivityAutoConnectionsToVPN);
-			GUIFuncLib.GUIFuncLib.initImgButton28(imgButtonOK);
-			imgButtonOK.Caption = "&" + GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Save);
-			GUIFuncLib.GUIFuncLib.initImgButton28(imgBtnClose);
-			imgBtnClose.Caption = "&" + GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Close);
-			GUIFuncLib.GUIFuncLib.initCombo(cmbDays);
-			GUIFuncLib.GUIFuncLib.initCombo(flexComboNetworkScanDuration);
+				= chkAutoConnectToVPN.Font = chkLoadOnStartup.Font = chkMinimiseOnUse.Font = chkAlwaysOnTop.Font = chkHibernateStandby.Font=radioButtonDenyPower.Font = GUIFuncLib.ActiveSkin.FONTS_DATA;
+			lblSafariPref.ForeColor = lblStandbyPref.ForeColor = lblHiberPref.ForeColor = GUIFuncLib.ActiveSkin.COLORS_FORE_MESSAGE_TEXT;
+			chkAutoConnectToVPN.Text = GUIFuncLib.ActiveLang.getString(Common.ConnectivityAutoConnectionsToVPN);
+			GUIFuncLib.initImgButton28(imgButtonOK);
+			imgButtonOK.Caption = "&" + GUIFuncLib.ActiveLang.getString(Common.Save);
+			GUIFuncLib.initImgButton28(imgBtnClose);
+			imgBtnClose.Caption = "&" + GUIFuncLib.ActiveLang.getString(Common.Close);
+			GUIFuncLib.initCombo(cmbDays);
+			GUIFuncLib.initCombo(flexComboNetworkScanDuration);
 			FillDaysCombo();
 			FillDurationCombo();
-			if ((int)GUIFuncLib.GUIFuncLib.DataHandler.CriticalDetails.Edition == (int)ZMEdition.ZENLERA)
+			if ((int)GUIFuncLib.DataHandler.CriticalDetails.Edition == (int)ZMEdition.ZENLERA)
 			{
-				if ((int)GUIFuncLib.GUIFuncLib.DataHandler.CriticalDetails.OEMFlag == (int)OEMCard.ZENLERA)
+				if ((int)GUIFuncLib.DataHandler.CriticalDetails.OEMFlag == (int)OEMCard.ZENLERA)
 				{
-					 lblSafariPref.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Label_ZenleraPreferences);
-					 chkMinimiseOnUse.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_MinimizeOnUse);
+					 lblSafariPref.Text = GUIFuncLib.ActiveLang.getString(Common.Label_ZenleraPreferences);
+					 chkMinimiseOnUse.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_MinimizeOnUse);
 				}
-				else if ((int)GUIFuncLib.GUIFuncLib.DataHandler.CriticalDetails.OEMFlag == (int)OEMCard.GARVAVEL_ZENLERA)
+				else if ((int)GUIFuncLib.DataHandler.CriticalDetails.OEMFlag == (int)OEMCard.GARVAVEL_ZENLERA)
 				{
-					 lblSafariPref.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Label_GarvavelZenleraPreferences);
-					 chkMinimiseOnUse.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_MinimizeOnUse);
+					 lblSafariPref.Text = GUIFuncLib.ActiveLang.getString(Common.Label_GarvavelZenleraPreferences);
+					 chkMinimiseOnUse.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_MinimizeOnUse);
 				}
-				else if ((int)GUIFuncLib.GUIFuncLib.DataHandler.CriticalDetails.OEMFlag == (int)OEMCard.PALMTREO_ZENLERA)
+				else if ((int)GUIFuncLib.DataHandler.CriticalDetails.OEMFlag == (int)OEMCard.PALMTREO_ZENLERA)
 				{
-					 lblSafariPref.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Label_PalmTreoPreferences);
-					 chkMinimiseOnUse.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_MinimizeOnUse);
+					 lblSafariPref.Text = GUIFuncLib.ActiveLang.getString(Common.Label_PalmTreoPreferences);
+					 chkMinimiseOnUse.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_MinimizeOnUse);
 				}
 				else
 				{
-					 lblSafariPref.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Label_CyreZoPreferences);
-					 chkMinimiseOnUse.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_MinimizeOnConnect);
+					 lblSafariPref.Text = GUIFuncLib.ActiveLang.getString(Common.Label_CyreZoPreferences);
+					 chkMinimiseOnUse.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_MinimizeOnConnect);
 				}
 			}
 			else
 			{
-				 lblSafariPref.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Label_CyreZoPreferences);
-				 chkMinimiseOnUse.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_MinimizeOnConnect);
+				 lblSafariPref.Text = GUIFuncLib.ActiveLang.getString(Common.Label_CyreZoPreferences);
+				 chkMinimiseOnUse.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_MinimizeOnConnect);
 			}
-			 chkAlwaysOnTop.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_AlwaysOnTop);
-			chkAlwaysOnTop.Checked = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AlwaysOnTop;
-			 chkHibernateStandby.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_AllowHibStandBy);
-			chkAskLocAtStartup.Checked = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AskLocAtStartup;
-			chkAppStartup.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.AppOnStart); 
+			 chkAlwaysOnTop.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_AlwaysOnTop);
+			chkAlwaysOnTop.Checked = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AlwaysOnTop;
+			 chkHibernateStandby.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_AllowHibStandBy);
+			chkAskLocAtStartup.Checked = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AskLocAtStartup;
+			chkAppStartup.Text = GUIFuncLib.ActiveLang.getString(Common.AppOnStart); 
 			chkLoadOnStartup.Checked = DoesStartupKeyExists();
-			chkMinimiseOnUse.Checked = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.MinimizeOnUse;
-			chkAutoConnectToWLAN.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_AutoConnectToWLAN);
-			chkAutoConnectToWLAN.Checked = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AutoConnectToWLAN;
-			chkAutoConnectToVPN.Checked = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AutoConnectToVPN;
-			chkShowbroadcastWifi.Checked = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.ShowNonBroadCastWiFi;
-			txtSiteAddress.Text = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.SiteAddress;
-			txtSMTPServer.Text = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.SMTPServer;
-			txtUserName.Text = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UserName;
-			txtPassword.Text = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.Password;
+			chkMinimiseOnUse.Checked = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.MinimizeOnUse;
+			chkAutoConnectToWLAN.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_AutoConnectToWLAN);
+			chkAutoConnectToWLAN.Checked = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AutoConnectToWLAN;
+			chkAutoConnectToVPN.Checked = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AutoConnectToVPN;
+			chkShowbroadcastWifi.Checked = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.ShowNonBroadCastWiFi;
+			txtSiteAddress.Text = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.SiteAddress;
+			txtSMTPServer.Text = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.SMTPServer;
+			txtUserName.Text = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UserName;
+			txtPassword.Text = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.Password;
 			chkHibernateStandby.Checked = 
-				(GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.HibernatePreferences.PowerManagement == PowerMgmtPrefs.HibernateAndStandby);
-			chkEnableLogs.Checked = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.EnableLogs;
-			GUIFuncLib.GUIFuncLib.FindByTextInFlexCombo(cmbDays, GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.PurgeDuration.ToString(), true);
-			GUIFuncLib.GUIFuncLib.FindByTextInFlexCombo(flexComboNetworkScanDuration, GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.ScanDuration.ToString(), true);
-			 chkAskAdHoc.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.AdHoc_Wifi_Preference);
-			chkAskAdHoc.Checked = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AdhocWifiConnection;
+				(GUIFuncLib.DataHandler.ZMPreferences.HibernatePreferences.PowerManagement == PowerMgmtPrefs.HibernateAndStandby);
+			chkEnableLogs.Checked = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.EnableLogs;
+			GUIFuncLib.FindByTextInFlexCombo(cmbDays, GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.PurgeDuration.ToString(), true);
+			GUIFuncLib.FindByTextInFlexCombo(flexComboNetworkScanDuration, GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.ScanDuration.ToString(), true);
+			 chkAskAdHoc.Text = GUIFuncLib.ActiveLang.getString(Common.AdHoc_Wifi_Preference);
+			chkAskAdHoc.Checked = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AdhocWifiConnection;
 			chkAskAdHoc.Visible = false;
-			 txtEmailId.Text = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.EmailAddress;
-			 txtSupportLogs.Text = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.SupportLogsEmailAddress;
-			 chkAutoUpdate.Checked = GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.EnableAutoUpdates;
-			if(GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UsageStatistics != "")
+			 txtEmailId.Text = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.EmailAddress;
+			 txtSupportLogs.Text = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.SupportLogsEmailAddress;
+			 chkAutoUpdate.Checked = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.EnableAutoUpdates;
+			if(GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UsageStatistics != "")
 			{
 				chkUsageStatistics.Checked = true;
-				switch(GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UsageStatistics)
+				switch(GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UsageStatistics)
 				{
 					case "DAILY":
 						optDaily.Checked = true;
@@ -179,10 +171,10 @@ namespace CyreZo
 				optMonthly.Visible = false;
 			}
 			FillAppsCombo();
-			if (GUIFuncLib.GUIFuncLib.MelsatiaEdition == ZMEdition.MELSATIA)
+			if (GUIFuncLib.MelsatiaEdition == ZMEdition.MELSATIA)
 				imgButtonOK.Left = (this.Width - imgButtonOK.Width) / 2;
 			int nOffset = chkAlwaysOnTop.Height;
-			if (GUIFuncLib.GUIFuncLib.MelsatiaEdition == ZMEdition.BRIRENIX || GUIFuncLib.GUIFuncLib.MelsatiaEdition == ZMEdition.PALMTREO_BRIRENIX || (int)GUIFuncLib.GUIFuncLib.MelsatiaEdition == (int)ZMEdition.ZENLERA || (GUIFuncLib.GUIFuncLib.MelsatiaEdition == ZMEdition.GARVAVEL_ZENLERA))
+			if (GUIFuncLib.MelsatiaEdition == ZMEdition.BRIRENIX || GUIFuncLib.MelsatiaEdition == ZMEdition.PALMTREO_BRIRENIX || (int)GUIFuncLib.MelsatiaEdition == (int)ZMEdition.ZENLERA || (GUIFuncLib.MelsatiaEdition == ZMEdition.GARVAVEL_ZENLERA))
 			{
 				chkAskLocAtStartup.Visible = false;
 				nOffset = chkAskLocAtStartup.Height;
@@ -250,21 +242,21 @@ namespace CyreZo
 			label6.Top -= 35;
 			this.MdiClientFormShape = MDIClientFormShape.Rect;
 			this.MdiCaptionProperty = MDIClientCaptionProperty.BarOnlyProperty;
-			this.BackColor = GUIFuncLib.GUIFuncLib.ActiveSkin.COLORS_FILL_NEW_PANEL_BACKGROUND;
+			this.BackColor = GUIFuncLib.ActiveSkin.COLORS_FILL_NEW_PANEL_BACKGROUND;
 			this.ClientRegionColor = Color.White;
-			this.CaptionBackgroundColor = GUIFuncLib.GUIFuncLib.ActiveSkin.COLORS_FILL_PANEL_HEADER_BACKGROUND;
-			this.CaptionText = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Preferences);
+			this.CaptionBackgroundColor = GUIFuncLib.ActiveSkin.COLORS_FILL_PANEL_HEADER_BACKGROUND;
+			this.CaptionText = GUIFuncLib.ActiveLang.getString(Common.Preferences);
 			this.CaptionText = "Preferences";
-			this.ClientCaptionFont = GUIFuncLib.GUIFuncLib.ActiveSkin.FONTS_CAPTION_BOLD;
-			this.CaptionTextColor = GUIFuncLib.GUIFuncLib.ActiveSkin.COLORS_FILL_NEW_PANEL_BACKGROUND;
-			this.CaptionImage = GUIFuncLib.GUIFuncLib.ActiveSkin.IMAGES_PREFERENCES;
+			this.ClientCaptionFont = GUIFuncLib.ActiveSkin.FONTS_CAPTION_BOLD;
+			this.CaptionTextColor = GUIFuncLib.ActiveSkin.COLORS_FILL_NEW_PANEL_BACKGROUND;
+			this.CaptionImage = GUIFuncLib.ActiveSkin.IMAGES_PREFERENCES;
 			lblNetworkScanningTime.BackColor = lblSeconds.BackColor = Color.White;
 			panelEmail.BackColor = panelSMTP.BackColor= panelSMTPCred.BackColor= panelVPNConnection.BackColor = 
 				panelSMTPCred.BackColor= lblVPN.BackColor = lblEMail.BackColor= lblSMTP.BackColor= lblSMTPCred.BackColor = 
-				GUIFuncLib.GUIFuncLib.ActiveSkin.COLORS_FILL_PANEL_HEADER_BACKGROUND;
-			lblSafariPref.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Preferences);
-			lblSafariPref.Font=GUIFuncLib.GUIFuncLib.ActiveSkin.FONTS_CAPTION_BOLD;
-			lblSafariPref.ForeColor = GUIFuncLib.GUIFuncLib.ActiveSkin.COLORS_FILL_PANEL_HEADER_BACKGROUND;
+				GUIFuncLib.ActiveSkin.COLORS_FILL_PANEL_HEADER_BACKGROUND;
+			lblSafariPref.Text = GUIFuncLib.ActiveLang.getString(Common.Preferences);
+			lblSafariPref.Font=GUIFuncLib.ActiveSkin.FONTS_CAPTION_BOLD;
+			lblSafariPref.ForeColor = GUIFuncLib.ActiveSkin.COLORS_FILL_PANEL_HEADER_BACKGROUND;
 			chkMinimiseOnUse.Enabled = false;
 			chkAutoConnectToWLAN.Enabled = false;
 			chkAutoUpdate.Enabled = false;
@@ -353,7 +345,7 @@ namespace CyreZo
 			this.lblSafariPref.Name = "lblSafariPref";
 			this.lblSafariPref.Size = new System.Drawing.Size(494, 31);
 			this.lblSafariPref.TabIndex = 4;
-			this.lblSafariPref.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Preferences);
+			this.lblSafariPref.Text = GUIFuncLib.ActiveLang.getString(Common.Preferences);
 			this.lblSafariPref.Visible = false;
 			// 
 			// chkMinimiseOnUse
@@ -364,7 +356,7 @@ namespace CyreZo
 			this.chkMinimiseOnUse.Name = "chkMinimiseOnUse";
 			this.chkMinimiseOnUse.Size = new System.Drawing.Size(208, 16);
 			this.chkMinimiseOnUse.TabIndex = 1;
-			this.chkMinimiseOnUse.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_MinimizeOnConnect);
+			this.chkMinimiseOnUse.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_MinimizeOnConnect);
 			// 
 			// chkAppStartup
 			// 
@@ -446,7 +438,7 @@ namespace CyreZo
 			this.chkAlwaysOnTop.Name = "chkAlwaysOnTop";
 			this.chkAlwaysOnTop.Size = new System.Drawing.Size(208, 16);
 			this.chkAlwaysOnTop.TabIndex = 0;
-			this.chkAlwaysOnTop.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_AlwaysOnTop);
+			this.chkAlwaysOnTop.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_AlwaysOnTop);
 			// 
 			// chkShowbroadcastWifi
 			// 
@@ -456,7 +448,7 @@ namespace CyreZo
 			this.chkShowbroadcastWifi.Name = "chkShowbroadcastWifi";
 			this.chkShowbroadcastWifi.Size = new System.Drawing.Size(208, 16);
 			this.chkShowbroadcastWifi.TabIndex = 3;
-			this.chkShowbroadcastWifi.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_ShowNonBroadcastWiFi);
+			this.chkShowbroadcastWifi.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_ShowNonBroadcastWiFi);
 			// 
 			// chkLoadOnStartup
 			// 
@@ -466,7 +458,7 @@ namespace CyreZo
 			this.chkLoadOnStartup.Name = "chkLoadOnStartup";
 			this.chkLoadOnStartup.Size = new System.Drawing.Size(208, 16);
 			this.chkLoadOnStartup.TabIndex = 2;
-			this.chkLoadOnStartup.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_LoadOnStartup);
+			this.chkLoadOnStartup.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_LoadOnStartup);
 			// 
 			// chkHibernateStandby
 			// 
@@ -476,7 +468,7 @@ namespace CyreZo
 			this.chkHibernateStandby.Name = "chkHibernateStandby";
 			this.chkHibernateStandby.Size = new System.Drawing.Size(208, 16);
 			this.chkHibernateStandby.TabIndex = 4;
-			this.chkHibernateStandby.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_AllowHibStandBy);
+			this.chkHibernateStandby.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_AllowHibStandBy);
 			// 
 			// chkUsageStatistics
 			// 
@@ -486,7 +478,7 @@ namespace CyreZo
 			this.chkUsageStatistics.Name = "chkUsageStatistics";
 			this.chkUsageStatistics.Size = new System.Drawing.Size(208, 16);
 			this.chkUsageStatistics.TabIndex = 7;
-			this.chkUsageStatistics.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.EnableUsageStats);
+			this.chkUsageStatistics.Text = GUIFuncLib.ActiveLang.getString(Common.EnableUsageStats);
 			this.chkUsageStatistics.CheckStateChanged += new System.EventHandler(this.chkUsageStatistics_CheckStateChanged);
 			// 
 			// optDaily
@@ -497,7 +489,7 @@ namespace CyreZo
 			this.optDaily.Name = "optDaily";
 			this.optDaily.Size = new System.Drawing.Size(78, 24);
 			this.optDaily.TabIndex = 8;
-			this.optDaily.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Daily);
+			this.optDaily.Text = GUIFuncLib.ActiveLang.getString(Common.Daily);
 			// 
 			// optWeekly
 			// 
@@ -507,7 +499,7 @@ namespace CyreZo
 			this.optWeekly.Name = "optWeekly";
 			this.optWeekly.Size = new System.Drawing.Size(80, 24);
 			this.optWeekly.TabIndex = 9;
-			this.optWeekly.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Weekly);
+			this.optWeekly.Text = GUIFuncLib.ActiveLang.getString(Common.Weekly);
 			// 
 			// optMonthly
 			// 
@@ -517,7 +509,7 @@ namespace CyreZo
 			this.optMonthly.Name = "optMonthly";
 			this.optMonthly.Size = new System.Drawing.Size(80, 24);
 			this.optMonthly.TabIndex = 10;
-			this.optMonthly.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Monthly);
+			this.optMonthly.Text = GUIFuncLib.ActiveLang.getString(Common.Monthly);
 			// 
 			// imgBtnClose
 			// 
@@ -543,7 +535,7 @@ namespace CyreZo
 			this.chkAutoUpdate.Name = "chkAutoUpdate";
 			this.chkAutoUpdate.Size = new System.Drawing.Size(208, 16);
 			this.chkAutoUpdate.TabIndex = 6;
-			this.chkAutoUpdate.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.EnableAutoUpdates);
+			this.chkAutoUpdate.Text = GUIFuncLib.ActiveLang.getString(Common.EnableAutoUpdates);
 			// 
 			// chkEnableLogs
 			// 
@@ -553,7 +545,7 @@ namespace CyreZo
 			this.chkEnableLogs.Name = "chkEnableLogs";
 			this.chkEnableLogs.Size = new System.Drawing.Size(208, 31);
 			this.chkEnableLogs.TabIndex = 13;
-			this.chkEnableLogs.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_EnableLogs);
+			this.chkEnableLogs.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_EnableLogs);
 			// 
 			// cmbDays
 			// 
@@ -584,7 +576,7 @@ namespace CyreZo
 			this.label6.Name = "label6";
 			this.label6.Size = new System.Drawing.Size(31, 17);
 			this.label6.TabIndex = 54;
-			this.label6.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Day)+"s";
+			this.label6.Text = GUIFuncLib.ActiveLang.getString(Common.Day)+"s";
 			// 
 			// label5
 			// 
@@ -594,7 +586,7 @@ namespace CyreZo
 			this.label5.Name = "label5";
 			this.label5.Size = new System.Drawing.Size(95, 17);
 			this.label5.TabIndex = 55;
-			this.label5.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Label_PurgeLogsAfter);
+			this.label5.Text = GUIFuncLib.ActiveLang.getString(Common.Label_PurgeLogsAfter);
 			// 
 			// lblNetworkScanningTime
 			// 
@@ -604,7 +596,7 @@ namespace CyreZo
 			this.lblNetworkScanningTime.Name = "lblNetworkScanningTime";
 			this.lblNetworkScanningTime.Size = new System.Drawing.Size(130, 17);
 			this.lblNetworkScanningTime.TabIndex = 59;
-			this.lblNetworkScanningTime.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Label_NetworkScanDuration);
+			this.lblNetworkScanningTime.Text = GUIFuncLib.ActiveLang.getString(Common.Label_NetworkScanDuration);
 			// 
 			// lblSeconds
 			// 
@@ -614,7 +606,7 @@ namespace CyreZo
 			this.lblSeconds.Name = "lblSeconds";
 			this.lblSeconds.Size = new System.Drawing.Size(53, 17);
 			this.lblSeconds.TabIndex = 58;
-			this.lblSeconds.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Seconds);
+			this.lblSeconds.Text = GUIFuncLib.ActiveLang.getString(Common.Seconds);
 			// 
 			// flexComboNetworkScanDuration
 			// 
@@ -645,7 +637,7 @@ namespace CyreZo
 			this.label7.Name = "label7";
 			this.label7.Size = new System.Drawing.Size(46, 17);
 			this.label7.TabIndex = 64;
-			this.label7.Text =GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Label_Survey)+":";
+			this.label7.Text =GUIFuncLib.ActiveLang.getString(Common.Label_Survey)+":";
 			// 
 			// txtSupportLogs
 			// 
@@ -665,7 +657,7 @@ namespace CyreZo
 			this.label2.Name = "label2";
 			this.label2.Size = new System.Drawing.Size(91, 17);
 			this.label2.TabIndex = 46;
-			this.label2.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Label_TechnicalLogs)+":";
+			this.label2.Text = GUIFuncLib.ActiveLang.getString(Common.Label_TechnicalLogs)+":";
 			// 
 			// txtEmailId
 			// 
@@ -684,7 +676,7 @@ namespace CyreZo
 			this.label3.Name = "label3";
 			this.label3.Size = new System.Drawing.Size(72, 18);
 			this.label3.TabIndex = 46;
-			this.label3.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.UserName)+":";
+			this.label3.Text = GUIFuncLib.ActiveLang.getString(Common.UserName)+":";
 			// 
 			// txtUserName
 			// 
@@ -703,7 +695,7 @@ namespace CyreZo
 			this.label4.Name = "label4";
 			this.label4.Size = new System.Drawing.Size(80, 16);
 			this.label4.TabIndex = 45;
-			this.label4.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Password)+":";
+			this.label4.Text = GUIFuncLib.ActiveLang.getString(Common.Password)+":";
 			// 
 			// txtPassword
 			// 
@@ -723,7 +715,7 @@ namespace CyreZo
 			this.label1.Name = "label1";
 			this.label1.Size = new System.Drawing.Size(80, 16);
 			this.label1.TabIndex = 60;
-			this.label1.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Label_SMTPServer)+":";
+			this.label1.Text = GUIFuncLib.ActiveLang.getString(Common.Label_SMTPServer)+":";
 			// 
 			// txtSMTPServer
 			// 
@@ -742,7 +734,7 @@ namespace CyreZo
 			this.chkAutoConnectToVPN.Name = "chkAutoConnectToVPN";
 			this.chkAutoConnectToVPN.Size = new System.Drawing.Size(184, 16);
 			this.chkAutoConnectToVPN.TabIndex = 4;
-			this.chkAutoConnectToVPN.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_AutoConnectToVPN);
+			this.chkAutoConnectToVPN.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_AutoConnectToVPN);
 			// 
 			// panelVPNConnection
 			// 
@@ -804,7 +796,7 @@ namespace CyreZo
 			this.lblText.Name = "lblText";
 			this.lblText.Size = new System.Drawing.Size(80, 16);
 			this.lblText.TabIndex = 61;
-			this.lblText.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Label_DNS)+":";
+			this.lblText.Text = GUIFuncLib.ActiveLang.getString(Common.Label_DNS)+":";
 			// 
 			// panelSMTPCred
 			// 
@@ -830,7 +822,7 @@ namespace CyreZo
 			this.lblVPN.Name = "lblVPN";
 			this.lblVPN.Size = new System.Drawing.Size(112, 16);
 			this.lblVPN.TabIndex = 67;
-			this.lblVPN.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Label_VPNConnection);
+			this.lblVPN.Text = GUIFuncLib.ActiveLang.getString(Common.Label_VPNConnection);
 			// 
 			// lblEMail
 			// 
@@ -840,7 +832,7 @@ namespace CyreZo
 			this.lblEMail.Name = "lblEMail";
 			this.lblEMail.Size = new System.Drawing.Size(64, 16);
 			this.lblEMail.TabIndex = 68;
-			this.lblEMail.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.EmailID);
+			this.lblEMail.Text = GUIFuncLib.ActiveLang.getString(Common.EmailID);
 			// 
 			// lblSMTP
 			// 
@@ -850,7 +842,7 @@ namespace CyreZo
 			this.lblSMTP.Name = "lblSMTP";
 			this.lblSMTP.Size = new System.Drawing.Size(96, 16);
 			this.lblSMTP.TabIndex = 69;
-			this.lblSMTP.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.Label_SMTPServer);
+			this.lblSMTP.Text = GUIFuncLib.ActiveLang.getString(Common.Label_SMTPServer);
 			this.lblSMTP.Visible = false;
 			// 
 			// lblSMTPCred
@@ -861,7 +853,7 @@ namespace CyreZo
 			this.lblSMTPCred.Name = "lblSMTPCred";
 			this.lblSMTPCred.Size = new System.Drawing.Size(216, 16);
 			this.lblSMTPCred.TabIndex = 70;
-			this.lblSMTPCred.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.SMTPCred);
+			this.lblSMTPCred.Text = GUIFuncLib.ActiveLang.getString(Common.SMTPCred);
 			this.lblSMTPCred.Visible = false;
 			// 
 			// chkAutoConnectToWLAN
@@ -872,7 +864,7 @@ namespace CyreZo
 			this.chkAutoConnectToWLAN.Name = "chkAutoConnectToWLAN";
 			this.chkAutoConnectToWLAN.Size = new System.Drawing.Size(208, 16);
 			this.chkAutoConnectToWLAN.TabIndex = 71;
-			this.chkAutoConnectToWLAN.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.CheckBtn_AutoConnectToWLAN);
+			this.chkAutoConnectToWLAN.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_AutoConnectToWLAN);
 			// 
 			// FrmPreferences
 			// 
@@ -912,7 +904,7 @@ namespace CyreZo
 			this.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
 			this.Name = "FrmPreferences";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.FormTitle_SMTPServer);
+			this.Text = GUIFuncLib.ActiveLang.getString(Common.FormTitle_SMTPServer);
 			this.Load += new EventHandler(FrmPreferences_Load);
 			this.panelVPNConnection.ResumeLayout(false);
 			this.panelEmail.ResumeLayout(false);
@@ -928,12 +920,12 @@ namespace CyreZo
 		{
 			try
 			{
-				return GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AppsOnStart;
+				return GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AppsOnStart;
 
 			}
 			catch (Exception ex)
 			{
-				GUIFuncLib.GUIFuncLib.ActiveBugsHandler.Log(ex, "CyreZo");
+				GUIFuncLib.ActiveBugsHandler.Log(ex, "CyreZo");
 			} // catch
 			return false;
 		}
@@ -957,7 +949,7 @@ namespace CyreZo
 			} 
 			catch(Exception ex) 
 			{
-				GUIFuncLib.GUIFuncLib.ActiveBugsHandler.Log(ex, "CyreZo");
+				GUIFuncLib.ActiveBugsHandler.Log(ex, "CyreZo");
 			} // catch
 		}
 		private void savePrefs(bool blnFromNext) 
@@ -965,21 +957,21 @@ namespace CyreZo
 			try 
 			{
 				//Save preferences
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AlwaysOnTop = chkAlwaysOnTop.Checked;
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.MinimizeOnUse = chkMinimiseOnUse.Checked;
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AppsOnStart = chkLoadOnStartup.Checked;
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AutoConnectToVPN = chkAutoConnectToVPN.Checked;
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AutoConnectToWLAN = chkAutoConnectToWLAN.Checked;
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.ShowNonBroadCastWiFi = chkShowbroadcastWifi.Checked;
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.SiteAddress = txtSiteAddress.Text;
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.SMTPServer = txtSMTPServer.Text;
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.EmailAddress = txtEmailId.Text;
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.SupportLogsEmailAddress = txtSupportLogs.Text;
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.EnableAutoUpdates = chkAutoUpdate.Checked;
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UserName=txtUserName.Text;
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.Password=txtPassword.Text;
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.EnableLogs=chkEnableLogs.Checked;
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.ScanDuration = int.Parse(flexComboNetworkScanDuration.Text);
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AlwaysOnTop = chkAlwaysOnTop.Checked;
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.MinimizeOnUse = chkMinimiseOnUse.Checked;
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AppsOnStart = chkLoadOnStartup.Checked;
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AutoConnectToVPN = chkAutoConnectToVPN.Checked;
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AutoConnectToWLAN = chkAutoConnectToWLAN.Checked;
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.ShowNonBroadCastWiFi = chkShowbroadcastWifi.Checked;
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.SiteAddress = txtSiteAddress.Text;
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.SMTPServer = txtSMTPServer.Text;
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.EmailAddress = txtEmailId.Text;
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.SupportLogsEmailAddress = txtSupportLogs.Text;
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.EnableAutoUpdates = chkAutoUpdate.Checked;
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UserName=txtUserName.Text;
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.Password=txtPassword.Text;
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.EnableLogs=chkEnableLogs.Checked;
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.ScanDuration = int.Parse(flexComboNetworkScanDuration.Text);
 				if (chkEnableLogs.Checked)
 				{
 					BugsHandler.Targets.EnableTargets(LogTargets.FILE);
@@ -990,39 +982,39 @@ namespace CyreZo
 					BugsHandler.Targets.DisableTargets(LogTargets.FILE);
 					BugsHandler.Targets.DisableTargets(LogTargets.CONSOLE);
 				}
-				GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.PurgeDuration=int.Parse(cmbDays.Text);
+				GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.PurgeDuration=int.Parse(cmbDays.Text);
 				if(chkUsageStatistics.Checked)
 				{
 					if(optDaily.Checked)
-						GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UsageStatistics = "DAILY";
+						GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UsageStatistics = "DAILY";
 					else if(optWeekly.Checked)
-						GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UsageStatistics = "WEEKLY";
+						GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UsageStatistics = "WEEKLY";
 					else if(optMonthly.Checked)
-						GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UsageStatistics = "MONTHLY";
+						GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UsageStatistics = "MONTHLY";
 				}
 				else
-					GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UsageStatistics = "";
+					GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.UsageStatistics = "";
 				if (!chkLoadOnStartup.Checked) 
 				{
 					setStartupKey("");
-					GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AppsOnStart = false;
+					GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AppsOnStart = false;
 				} 
 				else 
 				{
 					setStartupKey(AppDomain.CurrentDomain.BaseDirectory + "CyreZo.exe");
-					GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AppsOnStart = true;
+					GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AppsOnStart = true;
 				} 
 				if(chkHibernateStandby.Checked)
 				{
 					PowerMgmtPrefs mytemp = new PowerMgmtPrefs();
 					mytemp = PowerMgmtPrefs.HibernateAndStandby;
-					GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.HibernatePreferences.PowerManagement = mytemp;
+					GUIFuncLib.DataHandler.ZMPreferences.HibernatePreferences.PowerManagement = mytemp;
 				}
 				else
 				{
-					GUIFuncLib.GUIFuncLib.DataHandler.ZMPreferences.HibernatePreferences.PowerManagement = PowerMgmtPrefs.NoHibernateAndStandby;
+					GUIFuncLib.DataHandler.ZMPreferences.HibernatePreferences.PowerManagement = PowerMgmtPrefs.NoHibernateAndStandby;
 				}
-				GUIFuncLib.GUIFuncLib.DataHandler.UpdateZMPreferences();
+				GUIFuncLib.DataHandler.UpdateZMPreferences();
 				GUIElementPlugin.guiPluginController.PerformGUIAct(MainPluginActs.CLIENT_CONNECT);
 			} 
 			catch (Exception) 
@@ -1035,7 +1027,7 @@ namespace CyreZo
 		{
 			savePrefs(false);
 			GUIElementPlugin.guiPluginController.PerformGUIAct(MainPluginActs.CLIENT_CONNECT);
-			DisplayMessage.Show(GUIFuncLib.GUIFuncLib.ActiveLang.getString(GUIFuncLib.Language.Common.PreferencesUpdatedSuccessfully), this, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			DisplayMessage.Show(GUIFuncLib.ActiveLang.getString(Common.PreferencesUpdatedSuccessfully), this, MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
 		private void imgBtnClose_Click(object sender, EventArgs e)

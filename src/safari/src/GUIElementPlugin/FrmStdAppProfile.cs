@@ -3,12 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Function_Library;
-using LanguageHandler;
-using SharedCommonLibraryCT;
-using Bugs;
-using SharedStructures;
-using ClientInterfaces;
+using Shared = CyreZo;
 
 namespace CyreZo
 {

@@ -1,7 +1,5 @@
 using System;
-using EncDecHandler;
 using CommonInterfaces;
-using GUIFuncLib;
 
 namespace CyreZo
 {
@@ -21,7 +19,7 @@ namespace CyreZo
             }
             catch (Exception err)
             {
-                ActiveBugsHandler.Log(err,"CyreZo");  
+                GUIFuncLib.ActiveBugsHandler.Log(err,"CyreZo");  
             }
             return isSupported;
         }
@@ -39,7 +37,7 @@ namespace CyreZo
                  if (arguments[0].ToString() == "OPENLOGS")
                  {
                      FrmLogFiles frmLogFilesTemp = new FrmLogFiles();
-                     frmLogFilesTemp.TopMost = DataHandler.ZMPreferences.MelsatiaPreferences.AlwaysOnTop;
+                     frmLogFilesTemp.TopMost = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AlwaysOnTop;
                      frmLogFilesTemp.ShowDialog((System.Windows.Forms.IWin32Window)guiPluginController);
                  }
                  if (arguments[0].ToString() == "OPENDIAGNOSTICS")
@@ -84,7 +82,7 @@ namespace CyreZo
             }
             catch (Exception err)
             {  
-                ActiveBugsHandler.Log(err,"CyreZo");
+                GUIFuncLib.ActiveBugsHandler.Log(err,"CyreZo");
             }
         }  
 
@@ -95,11 +93,29 @@ namespace CyreZo
         {
             try
             {
-                
+                guiPluginMenus = new GUIPluginMenus();
+                menuCommandLogFiles = new Crownwood.DotNetMagic.Menus.MenuCommand(GUIFuncLib.ActiveLang.getString(Common.Log_Files));
+                menuCommandDiagnostics = new Crownwood.DotNetMagic.Menus.MenuCommand(GUIFuncLib.ActiveLang.getString(Common.Diagnostics));
+                menuCommandPreferences = new Crownwood.DotNetMagic.Menus.MenuCommand(GUIFuncLib.ActiveLang.getString(Common.Preferences));
+                menuCommandAppProfMgr = new Crownwood.DotNetMagic.Menus.MenuCommand(GUIFuncLib.ActiveLang.getString(Common.ApplicationManager));
+                menuCommandPassword = new Crownwood.DotNetMagic.Menus.MenuCommand(GUIFuncLib.ActiveLang.getString(Common.ChangePassword));
+                menuCommandVPNMgr = new Crownwood.DotNetMagic.Menus.MenuCommand(GUIFuncLib.ActiveLang.getString(Common.VPN));
+                menuCommandLogFiles.Click += new EventHandler(menuCommandLogFiles_Click);
+                menuCommandDiagnostics.Click += new EventHandler(menuCommandDiagnostics_Click);
+                menuCommandPreferences.Click += new EventHandler(menuCommandPreferences_Click);
+                menuCommandAppProfMgr.Click += new EventHandler(menuCommandAppProfMgr_Click);
+                menuCommandPassword.Click += new EventHandler(menuCommandPassword_Click);
+                menuCommandVPNMgr.Click += new EventHandler(menuCommandVPNMgr_Click);
+                guiPluginMenus.Add(mnuLogFiles = new GUIPluginMenu(menuCommandLogFiles));
+                guiPluginMenus.Add(mnuDiagnostics = new GUIPluginMenu(menuCommandDiagnostics));
+                guiPluginMenus.Add(mnuPreferences = new GUIPluginMenu(menuCommandPreferences));
+                guiPluginMenus.Add(mnuAppProfMgr = new GUIPluginMenu(menuCommandAppProfMgr));
+                guiPluginMenus.Add(mnuPassword = new GUIPluginMenu(menuCommandPassword));
+                guiPluginMenus.Add(mnuVPNMgr = new GUIPluginMenu(menuCommandVPNMgr));
             }
             catch (Exception err)
             {
-                ActiveBugsHandler.Log(err,"CyreZo"); 
+                GUIFuncLib.ActiveBugsHandler.Log(err,"CyreZo"); 
                       
             }
             return guiPluginMenus;
@@ -112,11 +128,11 @@ namespace CyreZo
                 if(refToController!=null)
                     guiPluginController=refToController;
                 else
-                    ActiveBugsHandler.Log(LogInfoLevel.INFO, "refToController is Null.","CyreZo");
+                    GUIFuncLib.ActiveBugsHandler.Log(LogInfoLevel.INFO, "refToController is Null.","CyreZo");
             }
             catch (Exception err)
             {
-                ActiveBugsHandler.Log(err, "CyreZo");  
+                GUIFuncLib.ActiveBugsHandler.Log(err, "CyreZo");  
             }
         }
 
@@ -145,13 +161,13 @@ namespace CyreZo
             try
             {
                 FrmLogFiles frmLogFilesTemp = new FrmLogFiles();
-                if (DataHandler.ZMPreferences.MelsatiaPreferences.AlwaysOnTop)
+                if (GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AlwaysOnTop)
                     frmLogFilesTemp.TopMost = true;
                 frmLogFilesTemp.ShowDialog((System.Windows.Forms.IWin32Window)guiPluginController);
             }
             catch (Exception err)
             {
-                ActiveBugsHandler.Log(err, "CyreZo");
+                GUIFuncLib.ActiveBugsHandler.Log(err, "CyreZo");
             }
         }
 
@@ -164,7 +180,7 @@ namespace CyreZo
             }
             catch (Exception err)
             {
-                ActiveBugsHandler.Log(err, "CyreZo");
+                GUIFuncLib.ActiveBugsHandler.Log(err, "CyreZo");
             }
         }
 
@@ -172,10 +188,51 @@ namespace CyreZo
         {
             try
             {
+                FrmPreferences frmPreferencesTemp = new FrmPreferences();
+                guiPluginController.ShowMDIClient(frmPreferencesTemp);
             }
             catch (Exception err)
             {
-                ActiveBugsHandler.Log(err, "CyreZo");
+                GUIFuncLib.ActiveBugsHandler.Log(err, "CyreZo");
+            }
+        }
+
+        private void menuCommandAppProfMgr_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                FrmApplicationManager frmApplicationManagerTemp = new FrmApplicationManager();
+                guiPluginController.ShowMDIClient(frmApplicationManagerTemp);
+            }
+            catch (Exception err)
+            {
+                GUIFuncLib.ActiveBugsHandler.Log(err, "CyreZo");
+            }
+        }
+
+        private void menuCommandPassword_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                FrmChPwd frmChPwdTemp = new FrmChPwd();
+                frmChPwdTemp.ShowDialog((System.Windows.Forms.IWin32Window)guiPluginController);
+            }
+            catch (Exception err)
+            {
+                GUIFuncLib.ActiveBugsHandler.Log(err, "CyreZo");
+            }
+        }
+
+        private void menuCommandVPNMgr_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                FrmVPNSettings frmVPNSettingsTemp = new FrmVPNSettings();
+                frmVPNSettingsTemp.ShowDialog((System.Windows.Forms.IWin32Window)guiPluginController);
+            }
+            catch (Exception err)
+            {
+                GUIFuncLib.ActiveBugsHandler.Log(err, "CyreZo");
             }
         }
 	}

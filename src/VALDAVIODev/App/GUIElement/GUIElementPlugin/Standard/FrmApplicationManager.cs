@@ -1108,7 +1108,7 @@ namespace CyreZo
 		{
 			try
 			{
-				StdApps sa = this.GUIFuncLib.DataHandler.StandardApplications;
+				StdApps sa = GUIFuncLib.DataHandler.StandardApplications;
 
 				txtVPN.Text = sa.GetItem("KeyStdVPN").strLocation;
 				txtEmail.Text = sa.GetItem("KeyStdEmail").strLocation;
@@ -1168,7 +1168,7 @@ namespace CyreZo
 			}
 			catch (Exception ex)
 			{
-				this.GUIFuncLib.ActiveBugsHandler.Log(ex, "VALDAVIO");
+				GUIFuncLib.ActiveBugsHandler.Log(ex, "VALDAVIO");
 			}
 		}
 
@@ -1251,7 +1251,7 @@ namespace CyreZo
 			{
 				if (setValidValues())
 				{
-					StdApps sa = this.GUIFuncLib.DataHandler.StandardApplications;
+					StdApps sa = GUIFuncLib.DataHandler.StandardApplications;
 
 					sa.GetItem("KeyStdVPN").strLocation = txtVPN.Text;
 					sa.GetItem("KeyStdEmail").strLocation = txtEmail.Text;
@@ -1285,13 +1285,13 @@ namespace CyreZo
 					sa.GetItem("KeyStdCustom7").strLocation = txtCustom7.Text;
 					sa.GetItem("KeyStdCustom7").strAppName = txtCustom7_Name.Text;
 
-					this.GUIFuncLib.DataHandler.UpdateStandardApplications();
+					GUIFuncLib.DataHandler.UpdateStandardApplications();
 					GUIElementPlugin.guiPluginController.OnCheckAppsButtons();
 				}
 			}
 			catch (Exception ex)
 			{
-				this.GUIFuncLib.ActiveBugsHandler.Log(ex, "VALDAVIO");
+				GUIFuncLib.ActiveBugsHandler.Log(ex, "VALDAVIO");
 			}
 			finally
 			{
@@ -1308,18 +1308,18 @@ namespace CyreZo
 			}
 			catch (Exception ex)
 			{
-				this.GUIFuncLib.ActiveBugsHandler.Log(ex, "VALDAVIO");
+				GUIFuncLib.ActiveBugsHandler.Log(ex, "VALDAVIO");
 			}
 		}
 		
 		#region Load/Save Apps
 		private void loadApps()
 		{
-            BespokeApps ba = this.GUIFuncLib.DataHandler.BespokeApplications;
+            BespokeApps ba = GUIFuncLib.DataHandler.BespokeApplications;
             
             int i;
 
-            int intMaxApps = this.GUIFuncLib.DataHandler.CriticalDetails.MaxBespokeApps;
+            int intMaxApps = GUIFuncLib.DataHandler.CriticalDetails.MaxBespokeApps;
             while (ba.Count < intMaxApps) ba.Add(new BespokeAppConfig(this.m_blnIsAdmin));
 
             for (i = 0; i < ba.Count; i++)
@@ -1335,11 +1335,11 @@ namespace CyreZo
             try
             {
                 int i;
-                int intMaxApps = this.GUIFuncLib.DataHandler.CriticalDetails.MaxBespokeApps;
+                int intMaxApps = GUIFuncLib.DataHandler.CriticalDetails.MaxBespokeApps;
 
                 int intCount = intMaxApps * 4;
                 
-                BespokeApps ba = this.GUIFuncLib.DataHandler.BespokeApplications;
+                BespokeApps ba = GUIFuncLib.DataHandler.BespokeApplications;
                 ba.Clear();
                 for (i = 0; i < intCount; i += 4)
                 {
@@ -1357,12 +1357,12 @@ namespace CyreZo
                 }
                 for (; ba.Count < intMaxApps; i++) ba.Add(new BespokeAppConfig());
 
-                this.GUIFuncLib.DataHandler.UpdateBespokeApplications();
+                GUIFuncLib.DataHandler.UpdateBespokeApplications();
 
             }
             catch (Exception ex)
             {
-                this.GUIFuncLib.ActiveBugsHandler.Log(ex, "VALDAVIO");
+                GUIFuncLib.ActiveBugsHandler.Log(ex, "VALDAVIO");
             }
         }
 
@@ -1394,7 +1394,7 @@ namespace CyreZo
             txtAppName.Text = strId;
             txtAppName.Width = lblAppName.Width;
             txtAppName.BorderStyle = BorderStyle.FixedSingle;
-            txtAppName.Font = this.GUIFuncLib.ActiveSkin.FONTS_DATA;
+            txtAppName.Font = GUIFuncLib.ActiveSkin.FONTS_DATA;
             txtAppName.MaxLength = 20;
             this.pnlInner.Controls.Add(txtAppName);
             txtAppName.Top = chk.Top;
@@ -1410,7 +1410,7 @@ namespace CyreZo
             txtLocation.Text = strLocation.Replace("\\\\", "\\");
             txtLocation.Width = lblShortLocation.Width;
             txtLocation.BorderStyle = BorderStyle.FixedSingle;
-            txtLocation.Font = this.GUIFuncLib.ActiveSkin.FONTS_DATA;
+            txtLocation.Font = GUIFuncLib.ActiveSkin.FONTS_DATA;
             this.pnlInner.Controls.Add(txtLocation);
             txtLocation.Top = chk.Top;
             txtLocation.Left = lblShortLocation.Left - lblAdd.Left;
