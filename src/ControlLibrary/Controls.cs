@@ -9,7 +9,16 @@ namespace CyreZo
 	public enum FlexPanelShape { Rect, Rectangle }
 	public enum FlexListBoxSelMode { Normal, NoSelect, Register }
 
-	public class ZMLabel : Label { }
+	public class ZMLabel : Label
+	{
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			if (Height >= Font.Height)
+				base.OnPaint(e);
+			else
+				TextRenderer.DrawText(e.Graphics, Text, Font, Point.Empty, Enabled ? ForeColor : SystemColors.GrayText);
+		}
+	}
 	public class ZMTextBox : TextBox { }
 	public class ZMCheckBox : CheckBox { }
 	public class ZMRadioButton : RadioButton { }
