@@ -23,6 +23,7 @@ namespace Crownwood.DotNetMagic.Controls
 		private const int TAB_HEIGHT = 25;
 		private TabPageCollection m_pages;
 		private FlowLayoutPanel m_strip = new FlowLayoutPanel();
+		private ToolTip m_toolTip = new ToolTip();
 		private int m_intSelected = -1;
 		public bool PositionTop = true;
 
@@ -48,14 +49,8 @@ namespace Crownwood.DotNetMagic.Controls
 			{
 				TabPage oldPage = SelectedTab;
 				m_intSelected = value;
-				if (value < 0 || value >= m_pages.Count)
-					return;
-				for (int i = 0; i < m_pages.Count; i++)
-				{
-					m_pages[i].Selected = m_pages[i].Visible = (i == value);
-					m_strip.Controls[i].Font = new Font(Font, i == value ? FontStyle.Bold : FontStyle.Regular);
-				}
-				if (oldPage != SelectedTab && SelectionChanged != null)
+				showPages();
+				if (oldPage != SelectedTab && SelectedTab != null && SelectionChanged != null)
 					SelectionChanged(this, oldPage, SelectedTab);
 			}
 		}
@@ -65,20 +60,38 @@ namespace Crownwood.DotNetMagic.Controls
 			get { return m_intSelected >= 0 && m_intSelected < m_pages.Count ? m_pages[m_intSelected] : null; }
 		}
 
+		/// <summary>
+		/// Shows the selected page only, and each page's title on its button.
+		/// </summary>
+		private void showPages()
+		{
+			for (int i = 0; i < m_pages.Count; i++)
+			{
+				m_pages[i].Selected = m_pages[i].Visible = (i == m_intSelected);
+				m_strip.Controls[i].Text = m_pages[i].Title;
+				m_strip.Controls[i].Font = new Font(Font, i == m_intSelected ? FontStyle.Bold : FontStyle.Regular);
+				m_toolTip.SetToolTip(m_strip.Controls[i], m_pages[i].ToolTip);
+			}
+		}
+
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			showPages();
+		}
+
 		internal void AddPage(TabPage page)
 		{
 			Button btnTitle = new Button();
-			btnTitle.Text = page.Title;
 			btnTitle.AutoSize = true;
 			btnTitle.Tag = page;
-			new ToolTip().SetToolTip(btnTitle, page.ToolTip);
 			btnTitle.Click += new EventHandler(title_Click);
 			m_strip.Controls.Add(btnTitle);
 			page.Location = new Point(0, TAB_HEIGHT);
 			page.Size = new Size(Width, Math.Max(0, Height - TAB_HEIGHT));
 			page.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			Controls.Add(page);
-			SelectedIndex = m_intSelected < 0 ? 0 : m_intSelected;
+			showPages();
 		}
 
 		private void title_Click(object sender, EventArgs e)
