@@ -24,6 +24,7 @@ namespace CyreZo
 				mail.From = new MailAddress(prefs.EmailAddress != "" ? prefs.EmailAddress : "client@localhost");
 				mail.To.Add(prefs.SupportLogsEmailAddress);
 				mail.Subject = GUIFuncLib.ActiveLang.getString(Common.EmailLogs);
+				mail.Body = GUIFuncLib.ActiveLang.getString(Common.MobilityClient);
 				mail.Attachments.Add(new Attachment(strFile.Replace('\\', Path.DirectorySeparatorChar)));
 				SmtpClient client = new SmtpClient();
 				client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
