@@ -50,7 +50,7 @@ namespace CyreZo
 
 	public class CriticalDetails
 	{
-		public ZMEdition Edition = ZMEdition.Standard;
+		public ZMEdition Edition = ZMEdition.MELSATIA;
 		public OEMCard OEMFlag = OEMCard.None;
 		public int MaxBespokeApps = 5;
 		public CriticalUserData UserSecurityDetails = new CriticalUserData();

@@ -30,7 +30,7 @@ namespace CyreZo.Tests
 	}
 
 	/// <summary>
-	/// Answers each DisplayMessage that opens by pressing one of its buttons, and keeps its text.
+	/// Answers each DisplayMessage that opens by pressing the button given (else its only one), and keeps its text.
 	/// </summary>
 	sealed class MessageAnswerer : IDisposable
 	{
@@ -44,13 +44,17 @@ namespace CyreZo.Tests
 			{
 				foreach (Form form in new List<Form>(EnumerateForms()))
 					if (form is DisplayMessage && form.Visible)
+					{
+						Button press = null;
 						foreach (Control control in form.Controls)
 						{
 							if (control is Label)
 								Texts.Add(control.Text);
-							if (control is Button && ((Button)control).DialogResult == answer)
-								((Button)control).PerformClick();
+							if (control is Button && (press == null || ((Button)control).DialogResult == answer))
+								press = (Button)control;
 						}
+						press.PerformClick();
+					}
 			};
 			timer.Start();
 		}
