@@ -37,13 +37,13 @@ namespace CyreZo.Tests
 				Ui.Get<CheckBox>(form, "chkMSCHAP").Checked = false;
 				Ui.Get<CheckBox>(form, "chkMSCHAPV2").Checked = false;
 				Ui.Click(form, "imgSave");
-				Assert.Equal(1, answerer.Texts.Count);
+				Assert.Equal(new string[] { "You must select at least one password authentication protocol." }, answerer.Texts);
 				Assert.False(form.IsDisposed);
 
 				Ui.Get<CheckBox>(form, "chkPAP").Checked = true;
 				Ui.Get<CheckBox>(form, "chkCHAP").Checked = true;
 				Ui.Click(form, "imgSave");
-				Assert.Equal(2, answerer.Texts.Count);
+				Assert.StartsWith("The protocols you have selected include PAP, SPAP, and/or CHAP.", answerer.Texts[1]);
 				Assert.False(Ui.Get<CheckBox>(form, "chkPAP").Checked);
 				Assert.False(Ui.Get<CheckBox>(form, "chkCHAP").Checked);
 				Assert.False(form.IsDisposed);
