@@ -6,7 +6,7 @@ namespace CyreZo
 {
 	[Flags]
 	public enum LogTargets { FILE = 1, CONSOLE = 2 }
-	public enum LogInfoLevel { INFO, WARNING, ERROR }
+	public enum LogInfoLevel { INFO, ERROR }
 
 	/// <summary>
 	/// Which of the bugs handler's targets are written to.

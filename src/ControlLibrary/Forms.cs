@@ -51,7 +51,7 @@ namespace CyreZo
 	/// </summary>
 	public class ZMNotificatioWindow : Form
 	{
-		public enum ClockStates { Off, On }
+		public enum ClockStates { Off }
 
 		public Image NotificationImage;
 		public ClockStates ClockState;
