@@ -101,10 +101,9 @@ namespace CyreZo
 
 			Label lblText = new Label();
 			lblText.Text = text;
-			lblText.AutoSize = true;
-			lblText.MaximumSize = new Size(400, 0);
 			lblText.Location = new Point(64, 20);
 			Controls.Add(lblText);
+			lblText.Size = lblText.GetPreferredSize(new Size(400, 0));
 			Icon icoMessage = null;
 			if (icon == MessageBoxIcon.Error) icoMessage = SystemIcons.Error;
 			else if (icon == MessageBoxIcon.Warning) icoMessage = SystemIcons.Warning;
