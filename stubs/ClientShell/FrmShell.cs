@@ -84,10 +84,10 @@ namespace ClientShell
 		public void PerformGUIAct(MainPluginActs act)
 		{
 			lblStatus.Text = "PerformGUIAct: " + act;
-			if (act == MainPluginActs.CloseMobilityDiagnostics)
-				foreach (Form child in MdiChildren)
-					if (child is FrmDiagnostics)
-						child.Close();
+			foreach (Form child in MdiChildren)
+				if ((act == MainPluginActs.CloseMobilityDiagnostics && child is FrmDiagnostics)
+					|| (act == MainPluginActs.PROFILES_SHOW && child is FrmPreferences))
+					child.Close();
 		}
 
 		public void ShowMDIClient(MDIClientForm form)
