@@ -18,7 +18,7 @@ namespace CyreZo.Tests
 		}
 
 		[Fact]
-		public void ValidPasswordIsSavedAndShownAsTheOldOneNextTime()
+		public void ValidPasswordIsSavedAndOnlyItsQuestionsShownNextTime()
 		{
 			string password = "pw" + Guid.NewGuid().ToString("N").Substring(0, 6);
 			using (FrmChPwd form = new FrmChPwd())
@@ -38,7 +38,7 @@ namespace CyreZo.Tests
 			using (FrmChPwd form = new FrmChPwd())
 			{
 				form.Show();
-				Assert.Equal(password, Ui.Get<TextBox>(form, "txtOld").Text);
+				Assert.Equal("", Ui.Get<TextBox>(form, "txtOld").Text);
 				Assert.Equal(Common.YrFirstCar, ((FlexListItem)Ui.Get<FlexComboBox>(form, "flexComboBoxQ1").SelectedItem).ItemValue);
 			}
 		}
@@ -64,6 +64,39 @@ namespace CyreZo.Tests
 					GUIFuncLib.ActiveLang.getString(Common.PleaseEnterAns1) }, answerer.Texts);
 			}
 			Assert.Equal(saved, new DataHandler(Application.StartupPath).CriticalDetails.UserSecurityDetails.UserLoginID);
+		}
+
+		[Fact]
+		public void OnlyTheStoredOldPasswordChangesOrDisablesProtection()
+		{
+			CriticalUserData stored = GUIFuncLib.DataHandler.CriticalDetails.UserSecurityDetails;
+			stored.UserPwdEnabled = true;
+			stored.UserLoginID = "anna";
+			stored.UserPassword = "right";
+			using (MessageAnswerer answerer = new MessageAnswerer(DialogResult.OK))
+			{
+				using (FrmChPwd form = new FrmChPwd())
+				{
+					form.Show();
+					Ui.Get<TextBox>(form, "txtOld").Text = "wrong";
+					Ui.Get<TextBox>(form, "txtNew").Text = Ui.Get<TextBox>(form, "txtConfNew").Text = "mine";
+					Ui.Click(form, "imgButtonOk");
+					Assert.False(form.IsDisposed);
+
+					Ui.Get<CheckBox>(form, "chkEnablePwd").Checked = false;
+					Ui.Click(form, "imgButtonOk");
+					Assert.False(form.IsDisposed);
+					Assert.True(Ui.Get<TextBox>(form, "txtOld").Enabled);
+					Ui.Get<TextBox>(form, "txtOld").Text = "right";
+					Ui.Click(form, "imgButtonOk");
+					Assert.True(form.IsDisposed);
+				}
+				string pleaseEnterPwd = GUIFuncLib.ActiveLang.getString(Common.PleaseEnterPwd);
+				Assert.Equal(new string[] { pleaseEnterPwd, pleaseEnterPwd }, answerer.Texts);
+			}
+			CriticalUserData read = new DataHandler(Application.StartupPath).CriticalDetails.UserSecurityDetails;
+			Assert.False(read.UserPwdEnabled);
+			Assert.Equal("", read.UserPassword);
 		}
 	}
 }

@@ -473,7 +473,7 @@ namespace CyreZo
 		{
 			CriticalUserData userDetails = GUIFuncLib.DataHandler.CriticalDetails.UserSecurityDetails;
 			this.txtUsername.Text = userDetails.UserLoginID;
-			this.txtOld.Text = userDetails.UserPassword;
+			this.txtOld.Text = "";
 			this.txtNew.Text = this.txtConfNew.Text = "";
 			GUIFuncLib.FindByValueInFlexCombo(this.flexComboBoxQ1, userDetails.UserQues1, true);
 			this.txtA1.Text = userDetails.UserAns1;
@@ -502,7 +502,7 @@ namespace CyreZo
                         this, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.txtUsername.Focus();
                 }
-                else if (this.txtOld.Text.Length == 0 && GUIFuncLib.DataHandler.CriticalDetails.UserSecurityDetails.UserPassword != "")
+                else if (this.txtOld.Text != GUIFuncLib.DataHandler.CriticalDetails.UserSecurityDetails.UserPassword)
                 {
                     DisplayMessage.Show(GUIFuncLib.ActiveLang.getString(Common.PleaseEnterPwd), 
                         this, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -574,6 +574,13 @@ namespace CyreZo
 					currentData.UserAns2 = "";
 				}
             }
+            else if (this.txtOld.Text != currentData.UserPassword)
+            {
+                DisplayMessage.Show(GUIFuncLib.ActiveLang.getString(Common.PleaseEnterPwd), 
+                    this, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.txtOld.Focus();
+                return;
+            }
             else
             {
                 currentData.UserPwdEnabled = false;
@@ -625,7 +632,7 @@ namespace CyreZo
                 emptyAppData();
 
                 this.txtUsername.Enabled = false;
-                this.txtOld.Enabled = false;
+                this.txtOld.Enabled = GUIFuncLib.DataHandler.CriticalDetails.UserSecurityDetails.UserPwdEnabled;
                 this.txtNew.Enabled = false;
                 this.txtConfNew.Enabled = false;
                 this.txtA1.Enabled = false;
