@@ -354,7 +354,6 @@ namespace CyreZo
 				m_dtSource.DefaultView.AllowNew = false;
 				dgBearer.SetDataBinding(m_dtSource,"");
 				setGridStyle();
-				tvwBearers.EndUpdate();
 				lblStatus.Text = "";
 			}
 			catch(Exception ex)
@@ -366,6 +365,7 @@ namespace CyreZo
 			{
 				this.Cursor = Cursors.Default;
 				imgButtonOK.Enabled = imgButtonSave.Enabled = true;
+				tvwBearers.EndUpdate();
 			}
 		}
 
@@ -486,13 +486,13 @@ namespace CyreZo
 			}
 			DialogResult result;
 			DirectoryInfo dinfo = new DirectoryInfo( Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) );
-			if(File.Exists(Path.Combine(dinfo.FullName, dgBearer.CaptionText + @"_Diagnostics.xml")) == true)
-				File.Delete( Path.Combine(dinfo.FullName, dgBearer.CaptionText + @"_Diagnostics.xml") );
 			saveFileDialogDiagnostics.InitialDirectory = dinfo.FullName;
 			saveFileDialogDiagnostics.FileName = dgBearer.CaptionText + @"_Diagnostics.xml";
 			result = saveFileDialogDiagnostics.ShowDialog();
 			if(result == DialogResult.OK)
 			{
+				if(File.Exists(saveFileDialogDiagnostics.FileName) == true)
+					File.Delete( saveFileDialogDiagnostics.FileName );
 				try
 				{
 					DiagnosticsInfo.saveDiagnosticsInfo(saveFileDialogDiagnostics.FileName,objDiag);

@@ -30,12 +30,46 @@ namespace CyreZo.Tests
 					Assert.Contains(table.Rows.Cast<DataRow>(), r => (string)r["Display"] == "Device Name" && (string)r["Value"] == "GPRS/UMTS Card");
 					Assert.Contains(table.Rows.Cast<DataRow>(), r => (string)r["Display"] == "Bearer" && (string)r["Value"] == "UMTS");
 
+					string desktop = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+					Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
+					File.WriteAllText(Path.Combine(desktop, "UMTS_Diagnostics.xml"), "earlier");
+					using (new MessageAnswerer(DialogResult.Cancel))
+						Ui.Click(form, "imgButtonSave");
+					Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", null);
+					Assert.Equal("earlier", File.ReadAllText(Path.Combine(desktop, "UMTS_Diagnostics.xml")));
+					Directory.Delete(desktop, true);
+
 					string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + "_Diagnostics.xml");
 					DiagnosticsInfo.saveDiagnosticsInfo(file, Ui.Get<DiagnosticsInfo>(form, "objDiag"));
 					string xml = File.ReadAllText(file);
 					File.Delete(file);
 					Assert.Contains("<Value>GPRS/UMTS Card</Value>", xml);
 					Assert.Contains("<Display>Signal Strength</Display>", xml);
+				}
+			}
+		}
+
+		private class UnpluggedDevice : PlainDevice
+		{
+			public UnpluggedDevice() : base(true, "Card", "Maker", "", "", 0) { }
+
+			public override string Address { get { throw new InvalidOperationException("unplugged"); } }
+		}
+
+		[Fact]
+		public void ADeviceThatFailsLeavesTheBearerTreeWorking()
+		{
+			using (FrmShell shell = new FrmShell())
+			{
+				new GUIElementPlugin().SetControllerRef(shell);
+				using (FrmDiagnostics form = new FrmDiagnostics())
+				{
+					form.Show();
+					GUIFuncLib.RegisterDevicePlugin(NetworkType.WLAN, new UnpluggedDevice());
+					TreeView bearers = Ui.Get<TreeView>(form, "tvwBearers");
+					bearers.SelectedNode = bearers.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "WLAN");
+					Devices.Register();
+					Assert.True(bearers.Nodes[0].Nodes.Add("LAN").IsVisible);
 				}
 			}
 		}

@@ -30,7 +30,8 @@ namespace CyreZo.Tests
 	}
 
 	/// <summary>
-	/// Answers each DisplayMessage that opens by pressing the button given (else its only one), and keeps its text.
+	/// Answers each DisplayMessage that opens by pressing the button given (else its only one), and keeps its text;
+	/// closes any other dialog with the answer given.
 	/// </summary>
 	sealed class MessageAnswerer : IDisposable
 	{
@@ -55,6 +56,8 @@ namespace CyreZo.Tests
 						}
 						press.PerformClick();
 					}
+					else if (form.Modal && form.Visible)
+						form.DialogResult = answer;
 			};
 			timer.Start();
 		}
