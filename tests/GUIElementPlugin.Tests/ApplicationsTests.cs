@@ -20,6 +20,13 @@ namespace CyreZo.Tests
 				Ui.Get<Crownwood.DotNetMagic.Controls.TabControl>(form, "tabAppMgr").SelectedIndex = 0;
 				Ui.Get<TextBox>(form, "txtCustom1").Text = Ui.Get<TextBox>(form, "txtCustom2").Text = "/opt/crm";
 				Ui.Get<TextBox>(form, "txtCustom4_Name").Text = "Maps";
+				Ui.Get<TextBox>(form, "txtCustom4").Text = "";
+				using (MessageAnswerer answerer = new MessageAnswerer(DialogResult.OK))
+				{
+					Ui.Click(form, "imgButtonOk");
+					Assert.Equal(new string[] { GUIFuncLib.ActiveLang.getString(Common.PleaseEnterAppName) }, answerer.Texts);
+					Assert.False(form.IsDisposed);
+				}
 				Ui.Get<TextBox>(form, "txtCustom4").Text = location;
 				Ui.Click(form, "imgButtonOk");
 
@@ -61,6 +68,7 @@ namespace CyreZo.Tests
 				Ui.Get<TextBox>(form, "txtCustom5").Text = "";
 				Ui.Click(form, "imgButtonOk");
 				Assert.Equal(new string[] { GUIFuncLib.ActiveLang.getString(Common.PleaseEnterAppName) }, answerer.Texts);
+				Assert.False(form.IsDisposed);
 			}
 			Assert.Equal(location, new DataHandler(Application.StartupPath).StandardApplications.GetItem("KeyStdCustom5").strLocation);
 		}

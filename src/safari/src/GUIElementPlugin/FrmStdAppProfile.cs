@@ -1076,11 +1076,11 @@ namespace CyreZo
 
 		private void imgButtonOk_Click(object sender, System.EventArgs e)
 		{
+			if (!this.setValidValues())
+				return;
+
 			try
 			{
-				if (!this.setValidValues())
-					return;
-
 				StdApps stdApps = GUIFuncLib.DataHandler.StandardApplications;
 				
 				stdApps.GetItem("KeyStdVPN").strLocation		= txtVPN.Text;

@@ -1287,14 +1287,12 @@ namespace CyreZo
 
 					GUIFuncLib.DataHandler.UpdateStandardApplications();
 					GUIElementPlugin.guiPluginController.OnCheckAppsButtons();
+					this.Close();
 				}
 			}
 			catch (Exception ex)
 			{
 				GUIFuncLib.ActiveBugsHandler.Log(ex, "VALDAVIO");
-			}
-			finally
-			{
 				this.Close();
 			}
 		}
