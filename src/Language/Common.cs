@@ -100,6 +100,7 @@ namespace CyreZo
 		public const string PleaseSelectBearer = "PleaseSelectBearer";
 		public const string PleaseSelectProvider = "PleaseSelectProvider";
 		public const string Preferences = "Preferences";
+		public const string PreferencesNotUpdated = "PreferencesNotUpdated";
 		public const string PreferencesUpdatedSuccessfully = "PreferencesUpdatedSuccessfully";
 		public const string Previous_Logs = "Previous_Logs";
 		public const string Property = "Property";

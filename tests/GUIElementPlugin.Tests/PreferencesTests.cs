@@ -44,19 +44,37 @@ namespace CyreZo.Tests
 		}
 
 		[Fact]
+		public void PreferencesThatCannotBeSavedAreNotShownAsUpdated()
+		{
+			using (FrmShell shell = new FrmShell())
+			using (MessageAnswerer answerer = new MessageAnswerer(DialogResult.OK))
+			{
+				new GUIElementPlugin().SetControllerRef(shell);
+				FrmPreferences form = new FrmPreferences();
+				shell.ShowMDIClient(form);
+				Ui.Get<FlexComboBox>(form, "flexComboNetworkScanDuration").SelectedIndex = -1;
+				Ui.Click(form, "imgButtonOK");
+				Assert.Equal(new string[] { GUIFuncLib.ActiveLang.getString(Common.PreferencesNotUpdated) }, answerer.Texts);
+			}
+		}
+
+		[Fact]
 		public void ToolkitPreferencesSavedInTheFormAreReadBack()
 		{
 			bool session = !GUIFuncLib.DataHandler.ZMToolkitPreferences.EnableSessionLog;
+			bool adHoc = !GUIFuncLib.DataHandler.ZMToolkitPreferences.AdHocWiFi;
 			using (FrmToolkitPrefs form = new FrmToolkitPrefs())
 			{
 				form.Show();
 				Ui.Get<CheckBox>(form, "chkSessionLog").Checked = session;
+				Ui.Get<CheckBox>(form, "chkAskAdHoc").Checked = adHoc;
 				Ui.Get<CheckBox>(form, "chkUsage").Checked = true;
 				Ui.Get<RadioButton>(form, "radioButtonUsgMonthly").Checked = true;
 				Ui.Click(form, "imgButtonOK");
 			}
 			ZMToolkitPreferences read = new DataHandler(Application.StartupPath).ZMToolkitPreferences;
 			Assert.Equal(session, read.EnableSessionLog);
+			Assert.Equal(adHoc, read.AdHocWiFi);
 			Assert.True(read.EnableUsageStats);
 			Assert.Equal(PrefFrequency.Monthly, read.StatFrequency);
 		}

@@ -952,7 +952,7 @@ namespace CyreZo
 				GUIFuncLib.ActiveBugsHandler.Log(ex, "CyreZo");
 			} // catch
 		}
-		private void savePrefs(bool blnFromNext) 
+		private bool savePrefs(bool blnFromNext) 
 		{
 			try 
 			{
@@ -1017,15 +1017,20 @@ namespace CyreZo
 				GUIFuncLib.DataHandler.UpdateZMPreferences();
 				GUIElementPlugin.guiPluginController.PerformGUIAct(MainPluginActs.CLIENT_CONNECT);
 			} 
-			catch (Exception) 
+			catch (Exception ex) 
 			{
+				GUIFuncLib.ActiveBugsHandler.Log(ex, "CyreZo");
+				DisplayMessage.Show(GUIFuncLib.ActiveLang.getString(Common.PreferencesNotUpdated), this, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return false;
 			}
+			return true;
 		}
 		#endregion
 		#region Events
 		private void imgButtonOK_Click(object sender, EventArgs e)
 		{
-			savePrefs(false);
+			if (!savePrefs(false))
+				return;
 			GUIElementPlugin.guiPluginController.PerformGUIAct(MainPluginActs.CLIENT_CONNECT);
 			DisplayMessage.Show(GUIFuncLib.ActiveLang.getString(Common.PreferencesUpdatedSuccessfully), this, MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}

@@ -862,6 +862,7 @@ namespace CyreZo
 			GUIFuncLib.DataHandler.ZMToolkitPreferences.EnableSIMAuthentication = chkSIMPin.Checked;
 
 			GUIFuncLib.DataHandler.ZMToolkitPreferences.EnableLog = chkErrorLog.Checked;
+			GUIFuncLib.DataHandler.ZMToolkitPreferences.AdHocWiFi = chkAskAdHoc.Checked;
             GUIFuncLib.DataHandler.ZMToolkitPreferences.EnableSessionLog = chkSessionLog.Checked;
             GUIFuncLib.DataHandler.ZMToolkitPreferences.EnableCASetup = chkEnableCASetup.Checked;
             GUIFuncLib.DataHandler.ZMToolkitPreferences.EnableCAAlerts = chkEnableCAAlerts.Checked;
