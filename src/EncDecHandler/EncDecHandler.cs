@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Xml;
 
 namespace CyreZo
 {
@@ -20,11 +22,19 @@ namespace CyreZo
 		}
 
 		/// <summary>
-		/// Writes the client's data files into a folder.
+		/// Writes the client's data files into a folder, with the passwords and the security answers left empty.
 		/// </summary>
 		public void GenerateRemoteDistribution(string strFolder)
 		{
 			GUIFuncLib.DataHandler.SaveAll(strFolder);
+			foreach (string strFile in Directory.GetFiles(strFolder, "*.xml"))
+			{
+				XmlDocument doc = new XmlDocument();
+				doc.Load(strFile);
+				foreach (XmlNode node in doc.SelectNodes("//UserPassword | //UserAns1 | //UserAns2 | //Password"))
+					((XmlElement)node).IsEmpty = true;
+				doc.Save(strFile);
+			}
 		}
 	}
 }

@@ -14,6 +14,9 @@ namespace CyreZo.Tests
 		public void EmailingTodaysLogLeavesAMailWithTheLogInTheOutbox()
 		{
 			GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.SupportLogsEmailAddress = "support@example.com";
+			string secret = "secret " + Guid.NewGuid();
+			GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.Password = secret;
+			GUIFuncLib.DataHandler.CriticalDetails.UserSecurityDetails.UserAns1 = secret;
 			BugsHandler.Targets.EnableTargets(LogTargets.FILE);
 			string marker = "log line " + Guid.NewGuid();
 			GUIFuncLib.ActiveBugsHandler.Log(LogInfoLevel.INFO, marker, "Tests");
@@ -31,8 +34,15 @@ namespace CyreZo.Tests
 			Assert.Contains("To: support@example.com", mail);
 			Match attachment = Regex.Match(mail, "Content-Disposition: attachment[^\\n]*\\r?\\n(?:[^\\r\\n]+\\r?\\n)*\\r?\\n([A-Za-z0-9+/=\\r\\n]+)", RegexOptions.IgnoreCase);
 			using (ZipArchive cab = new ZipArchive(new MemoryStream(Convert.FromBase64String(attachment.Groups[1].Value))))
-			using (StreamReader log = new StreamReader(cab.GetEntry("MelsatiaLog.txt").Open()))
-				Assert.Contains(marker, log.ReadToEnd());
+			{
+				using (StreamReader log = new StreamReader(cab.GetEntry("MelsatiaLog.txt").Open()))
+					Assert.Contains(marker, log.ReadToEnd());
+				Assert.NotNull(cab.GetEntry("CriticalDetails.xml"));
+				foreach (ZipArchiveEntry entry in cab.Entries)
+					using (StreamReader data = new StreamReader(entry.Open()))
+						Assert.DoesNotContain(secret, data.ReadToEnd());
+			}
+			Assert.Equal(secret, GUIFuncLib.DataHandler.CriticalDetails.UserSecurityDetails.UserAns1);
 		}
 
 		[Fact]
