@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DotNetMagicLocal = CyreZo;
 using CommonInterfaces;
 
 namespace CyreZo
@@ -314,7 +313,7 @@ namespace CyreZo
             this.flexComboBoxQ1.HorizontalItemMargin = 0;
             this.flexComboBoxQ1.ImageWidth = 0;
             this.flexComboBoxQ1.IndicatorColor = System.Drawing.Color.Black;
-            this.flexComboBoxQ1.ItemSelectionMode = DotNetMagicLocal.FlexListBoxSelMode.Normal;
+            this.flexComboBoxQ1.ItemSelectionMode = FlexListBoxSelMode.Normal;
             this.flexComboBoxQ1.Location = new System.Drawing.Point(200, 192);
             this.flexComboBoxQ1.Name = "flexComboBoxQ1";
             this.flexComboBoxQ1.Size = new System.Drawing.Size(224, 23);
@@ -337,7 +336,7 @@ namespace CyreZo
             this.flexComboBoxQ2.HorizontalItemMargin = 0;
             this.flexComboBoxQ2.ImageWidth = 0;
             this.flexComboBoxQ2.IndicatorColor = System.Drawing.Color.Black;
-            this.flexComboBoxQ2.ItemSelectionMode = DotNetMagicLocal.FlexListBoxSelMode.Normal;
+            this.flexComboBoxQ2.ItemSelectionMode = FlexListBoxSelMode.Normal;
             this.flexComboBoxQ2.Location = new System.Drawing.Point(200, 256);
             this.flexComboBoxQ2.Name = "flexComboBoxQ2";
             this.flexComboBoxQ2.Size = new System.Drawing.Size(224, 23);

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Security.Principal;
 using System.Data;
-using MelsatiaGUILib = CyreZo;
 using CommonInterfaces;
 using Microsoft.Win32;
 
@@ -303,12 +302,12 @@ namespace CyreZo
 			this.imgBtnClose = new ImgButton();
 			this.chkAutoUpdate = new System.Windows.Forms.CheckBox();
 			this.chkEnableLogs = new System.Windows.Forms.CheckBox();
-			this.cmbDays = new MelsatiaGUILib.FlexComboBox();
+			this.cmbDays = new FlexComboBox();
 			this.label6 = new System.Windows.Forms.Label();
 			this.label5 = new System.Windows.Forms.Label();
 			this.lblNetworkScanningTime = new System.Windows.Forms.Label();
 			this.lblSeconds = new System.Windows.Forms.Label();
-			this.flexComboNetworkScanDuration = new MelsatiaGUILib.FlexComboBox();
+			this.flexComboNetworkScanDuration = new FlexComboBox();
 			this.label7 = new System.Windows.Forms.Label();
 			this.txtSupportLogs = new System.Windows.Forms.TextBox();
 			this.label2 = new System.Windows.Forms.Label();
@@ -320,12 +319,12 @@ namespace CyreZo
 			this.label1 = new System.Windows.Forms.Label();
 			this.txtSMTPServer = new System.Windows.Forms.TextBox();
 			this.chkAutoConnectToVPN = new System.Windows.Forms.CheckBox();
-			this.panelVPNConnection = new MelsatiaGUILib.FlexPanel();
-			this.panelEmail = new MelsatiaGUILib.FlexPanel();
-			this.panelSMTP = new MelsatiaGUILib.FlexPanel();
+			this.panelVPNConnection = new FlexPanel();
+			this.panelEmail = new FlexPanel();
+			this.panelSMTP = new FlexPanel();
 			this.txtSiteAddress = new System.Windows.Forms.TextBox();
 			this.lblText = new System.Windows.Forms.Label();
-			this.panelSMTPCred = new MelsatiaGUILib.FlexPanel();
+			this.panelSMTPCred = new FlexPanel();
 			this.lblVPN = new System.Windows.Forms.Label();
 			this.lblEMail = new System.Windows.Forms.Label();
 			this.lblSMTP = new System.Windows.Forms.Label();
@@ -561,7 +560,7 @@ namespace CyreZo
 			this.cmbDays.HorizontalItemMargin = 0;
 			this.cmbDays.ImageWidth = 0;
 			this.cmbDays.IndicatorColor = System.Drawing.Color.Black;
-			this.cmbDays.ItemSelectionMode = MelsatiaGUILib.FlexListBoxSelMode.Normal;
+			this.cmbDays.ItemSelectionMode = FlexListBoxSelMode.Normal;
 			this.cmbDays.Location = new System.Drawing.Point(160, 368);
 			this.cmbDays.Name = "cmbDays";
 			this.cmbDays.Size = new System.Drawing.Size(52, 27);
@@ -622,7 +621,7 @@ namespace CyreZo
 			this.flexComboNetworkScanDuration.HorizontalItemMargin = 0;
 			this.flexComboNetworkScanDuration.ImageWidth = 0;
 			this.flexComboNetworkScanDuration.IndicatorColor = System.Drawing.Color.Black;
-			this.flexComboNetworkScanDuration.ItemSelectionMode = MelsatiaGUILib.FlexListBoxSelMode.Normal;
+			this.flexComboNetworkScanDuration.ItemSelectionMode = FlexListBoxSelMode.Normal;
 			this.flexComboNetworkScanDuration.Location = new System.Drawing.Point(160, 408);
 			this.flexComboNetworkScanDuration.Name = "flexComboNetworkScanDuration";
 			this.flexComboNetworkScanDuration.Size = new System.Drawing.Size(52, 27);
@@ -744,7 +743,7 @@ namespace CyreZo
 			this.panelVPNConnection.DrawImage = null;
 			this.panelVPNConnection.Location = new System.Drawing.Point(344, 96);
 			this.panelVPNConnection.Name = "panelVPNConnection";
-			this.panelVPNConnection.PanelShape = MelsatiaGUILib.FlexPanelShape.Rect;
+			this.panelVPNConnection.PanelShape = FlexPanelShape.Rect;
 			this.panelVPNConnection.Size = new System.Drawing.Size(432, 35);
 			this.panelVPNConnection.TabIndex = 63;
 			// 
@@ -759,7 +758,7 @@ namespace CyreZo
 			this.panelEmail.DrawImage = null;
 			this.panelEmail.Location = new System.Drawing.Point(344, 160);
 			this.panelEmail.Name = "panelEmail";
-			this.panelEmail.PanelShape = MelsatiaGUILib.FlexPanelShape.Rect;
+			this.panelEmail.PanelShape = FlexPanelShape.Rect;
 			this.panelEmail.Size = new System.Drawing.Size(432, 66);
 			this.panelEmail.TabIndex = 64;
 			// 
@@ -774,7 +773,7 @@ namespace CyreZo
 			this.panelSMTP.DrawImage = null;
 			this.panelSMTP.Location = new System.Drawing.Point(344, 240);
 			this.panelSMTP.Name = "panelSMTP";
-			this.panelSMTP.PanelShape = MelsatiaGUILib.FlexPanelShape.Rect;
+			this.panelSMTP.PanelShape = FlexPanelShape.Rect;
 			this.panelSMTP.Size = new System.Drawing.Size(432, 68);
 			this.panelSMTP.TabIndex = 65;
 			this.panelSMTP.Visible = false;
@@ -809,7 +808,7 @@ namespace CyreZo
 			this.panelSMTPCred.DrawImage = null;
 			this.panelSMTPCred.Location = new System.Drawing.Point(344, 328);
 			this.panelSMTPCred.Name = "panelSMTPCred";
-			this.panelSMTPCred.PanelShape = MelsatiaGUILib.FlexPanelShape.Rect;
+			this.panelSMTPCred.PanelShape = FlexPanelShape.Rect;
 			this.panelSMTPCred.Size = new System.Drawing.Size(432, 70);
 			this.panelSMTPCred.TabIndex = 66;
 			this.panelSMTPCred.Visible = false;
