@@ -74,7 +74,7 @@ namespace CyreZo
 		{
 			InitializeComponent();
 
-            if (GUIFuncLib.ZafariEdition != ZMEdition.Standard)
+            if (GUIFuncLib.MelsatiaEdition != ZMEdition.Standard)
 			{
 				this.Text = GUIFuncLib.ActiveLang.getString(Common.ApplicationManager);
 			}
@@ -182,10 +182,10 @@ namespace CyreZo
 			this.imgButtonCustom6.Tag = this.txtCustom6;
 			this.imgButtonCustom7.Tag = this.txtCustom7;
 
-			if (GUIFuncLib.ZafariEdition == ZMEdition.DialUp || 
-				GUIFuncLib.ZafariEdition == ZMEdition.VPN ||
-				GUIFuncLib.ZafariEdition == ZMEdition.OEM || 
-				GUIFuncLib.ZafariEdition == ZMEdition.MML) 
+			if (GUIFuncLib.MelsatiaEdition == ZMEdition.DialUp || 
+				GUIFuncLib.MelsatiaEdition == ZMEdition.VPN ||
+				GUIFuncLib.MelsatiaEdition == ZMEdition.OEM || 
+				GUIFuncLib.MelsatiaEdition == ZMEdition.MML) 
 			{
 				this.lblVPN.Visible =
  				this.txtVPN.Visible = 
@@ -215,7 +215,7 @@ namespace CyreZo
 				pnl2.Height -= this.lblVPN.Height * 5;
 				this.Height  -= this.lblVPN.Height * 5;
 
-				if (GUIFuncLib.ZafariEdition == ZMEdition.OEM && GUIFuncLib.ZafariOEMCard == OEMCard.OEM1)
+				if (GUIFuncLib.MelsatiaEdition == ZMEdition.OEM && GUIFuncLib.MelsatiaOEMCard == OEMCard.OEM1)
 				{
 					this.txtIM.Visible = 
 					this.lblIM.Visible = 
@@ -1151,15 +1151,15 @@ namespace CyreZo
 				txtCustom7_Name.Text = sa.GetItem("KeyStdCustom7").strAppName;
 				txtCustom7.Text = sa.GetItem("KeyStdCustom7").strLocation;
 
-                if ((sa.GetItem("KeyStdCustom1").strAppName == Common.SalesForce && GUIFuncLib.ZafariEdition == ZMEdition.Standard)
-                    || (sa.GetItem("KeyStdCustom1").strAppName == Common.MMS && GUIFuncLib.ZafariEdition == ZMEdition.MML))
+                if ((sa.GetItem("KeyStdCustom1").strAppName == Common.SalesForce && GUIFuncLib.MelsatiaEdition == ZMEdition.Standard)
+                    || (sa.GetItem("KeyStdCustom1").strAppName == Common.MMS && GUIFuncLib.MelsatiaEdition == ZMEdition.MML))
 				{ // Disable CRM and MMS settings for swap
 					txtCustom1.Enabled = false;
 					txtCustom1_Name.Enabled = false;
 					imgButtonCustom1.Enabled = false;
 				}
                 if (sa.GetItem("KeyStdCustom2").strAppName == Common.WebAct
-                    && GUIFuncLib.ZafariEdition == ZMEdition.Standard)
+                    && GUIFuncLib.MelsatiaEdition == ZMEdition.Standard)
 				{ // Disable CRM and MMS settings for swap
 					txtCustom2.Enabled = false;
 					txtCustom2_Name.Enabled = false;
@@ -1259,13 +1259,13 @@ namespace CyreZo
 					sa.GetItem("KeyStdWeb").strLocation = txtInternet.Text;
 					sa.GetItem("KeyStdIntranet").strLocation = txtIntranet.Text;
 
-                    if (!(sa.GetItem("KeyStdCustom1").strAppName == Common.SalesForce && GUIFuncLib.ZafariEdition == ZMEdition.Standard) &&
-                        !(sa.GetItem("KeyStdCustom1").strAppName == Common.MMS && GUIFuncLib.ZafariEdition == ZMEdition.MML))
+                    if (!(sa.GetItem("KeyStdCustom1").strAppName == Common.SalesForce && GUIFuncLib.MelsatiaEdition == ZMEdition.Standard) &&
+                        !(sa.GetItem("KeyStdCustom1").strAppName == Common.MMS && GUIFuncLib.MelsatiaEdition == ZMEdition.MML))
 					{
 						sa.GetItem("KeyStdCustom1").strLocation = txtCustom1.Text;
 						sa.GetItem("KeyStdCustom1").strAppName = txtCustom1_Name.Text;
 					}
-                    if (!(sa.GetItem("KeyStdCustom2").strAppName == Common.WebAct && GUIFuncLib.ZafariEdition == ZMEdition.Standard))
+                    if (!(sa.GetItem("KeyStdCustom2").strAppName == Common.WebAct && GUIFuncLib.MelsatiaEdition == ZMEdition.Standard))
 					{
 						sa.GetItem("KeyStdCustom2").strLocation = txtCustom2.Text;
 						sa.GetItem("KeyStdCustom2").strAppName = txtCustom2_Name.Text;

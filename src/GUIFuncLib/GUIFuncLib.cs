@@ -63,19 +63,9 @@ namespace CyreZo
 			get { return DataHandler.CriticalDetails.Edition; }
 		}
 
-		public static ZMEdition ZafariEdition
-		{
-			get { return MelsatiaEdition; }
-		}
-
 		public static OEMCard MelsatiaOEMCard
 		{
 			get { return DataHandler.CriticalDetails.OEMFlag; }
-		}
-
-		public static OEMCard ZafariOEMCard
-		{
-			get { return MelsatiaOEMCard; }
 		}
 
 		#region Controls
