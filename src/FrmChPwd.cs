@@ -57,17 +57,10 @@ namespace CyreZo
 
             GUIFuncLib.initDialogImages(this, true, "User Password", 50, this.Height - 65);
 
-            ZMCheckBox[] checkGroup = { this.chkEnablePwd };
-            ZMLabel[] labelGroup = { this.lblUsername, this.lblOld, this.lblNew, this.lblConfNew, this.lblQ1, 
-                this.lblQ2, this.lblA1, this.lblA2 };
-			ZMTextBox[] tbGroup = { this.txtUsername, this.txtOld, this.txtNew, this.txtConfNew };
-			FlexComboBox[] fCombos = { this.flexComboBoxQ1, this.flexComboBoxQ2 };
-			ZMTextBox[] tbAGroup = { this.txtA1, this.txtA2 };
-
-			checkGroup[0].Font = labelGroup[0].Font = labelGroup[1].Font = labelGroup[2].Font = labelGroup[3].Font =
-				labelGroup[4].Font = labelGroup[5].Font = labelGroup[6].Font = labelGroup[7].Font = GUIFuncLib.ActiveSkin.FONTS_DATA;
-			tbGroup[0].Font = tbGroup[1].Font = tbGroup[2].Font = tbGroup[3].Font = fCombos[0].Font = fCombos[1].Font =
-				tbAGroup[0].Font = tbAGroup[1].Font = GUIFuncLib.ActiveSkin.FONTS_DATA;
+			this.chkEnablePwd.Font = this.lblUsername.Font = this.lblOld.Font = this.lblNew.Font = this.lblConfNew.Font =
+				this.lblQ1.Font = this.lblQ2.Font = this.lblA1.Font = this.lblA2.Font = GUIFuncLib.ActiveSkin.FONTS_DATA;
+			this.txtUsername.Font = this.txtOld.Font = this.txtNew.Font = this.txtConfNew.Font = this.flexComboBoxQ1.Font = this.flexComboBoxQ2.Font =
+				this.txtA1.Font = this.txtA2.Font = GUIFuncLib.ActiveSkin.FONTS_DATA;
 
             GUIFuncLib.initImgButton2(imgButtonOk);
             GUIFuncLib.initImgButton2(imgButtonCancel);

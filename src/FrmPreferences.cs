@@ -92,19 +92,19 @@ namespace CyreZo
 			GUIFuncLib.initCombo(flexComboNetworkScanDuration);
 			FillDaysCombo();
 			FillDurationCombo();
-			if ((int)GUIFuncLib.DataHandler.CriticalDetails.Edition == (int)ZMEdition.ZENLERA)
+			if (GUIFuncLib.DataHandler.CriticalDetails.Edition == ZMEdition.ZENLERA)
 			{
-				if ((int)GUIFuncLib.DataHandler.CriticalDetails.OEMFlag == (int)OEMCard.ZENLERA)
+				if (GUIFuncLib.DataHandler.CriticalDetails.OEMFlag == OEMCard.ZENLERA)
 				{
 					 lblSafariPref.Text = GUIFuncLib.ActiveLang.getString(Common.Label_ZenleraPreferences);
 					 chkMinimiseOnUse.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_MinimizeOnUse);
 				}
-				else if ((int)GUIFuncLib.DataHandler.CriticalDetails.OEMFlag == (int)OEMCard.GARVAVEL_ZENLERA)
+				else if (GUIFuncLib.DataHandler.CriticalDetails.OEMFlag == OEMCard.GARVAVEL_ZENLERA)
 				{
 					 lblSafariPref.Text = GUIFuncLib.ActiveLang.getString(Common.Label_GarvavelZenleraPreferences);
 					 chkMinimiseOnUse.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_MinimizeOnUse);
 				}
-				else if ((int)GUIFuncLib.DataHandler.CriticalDetails.OEMFlag == (int)OEMCard.PALMTREO_ZENLERA)
+				else if (GUIFuncLib.DataHandler.CriticalDetails.OEMFlag == OEMCard.PALMTREO_ZENLERA)
 				{
 					 lblSafariPref.Text = GUIFuncLib.ActiveLang.getString(Common.Label_PalmTreoPreferences);
 					 chkMinimiseOnUse.Text = GUIFuncLib.ActiveLang.getString(Common.CheckBtn_MinimizeOnUse);
@@ -173,7 +173,7 @@ namespace CyreZo
 			if (GUIFuncLib.MelsatiaEdition == ZMEdition.MELSATIA)
 				imgButtonOK.Left = (this.Width - imgButtonOK.Width) / 2;
 			int nOffset = chkAlwaysOnTop.Height;
-			if (GUIFuncLib.MelsatiaEdition == ZMEdition.BRIRENIX || GUIFuncLib.MelsatiaEdition == ZMEdition.PALMTREO_BRIRENIX || (int)GUIFuncLib.MelsatiaEdition == (int)ZMEdition.ZENLERA || (GUIFuncLib.MelsatiaEdition == ZMEdition.GARVAVEL_ZENLERA))
+			if (GUIFuncLib.MelsatiaEdition == ZMEdition.BRIRENIX || GUIFuncLib.MelsatiaEdition == ZMEdition.PALMTREO_BRIRENIX || GUIFuncLib.MelsatiaEdition == ZMEdition.ZENLERA || (GUIFuncLib.MelsatiaEdition == ZMEdition.GARVAVEL_ZENLERA))
 			{
 				chkAskLocAtStartup.Visible = false;
 				nOffset = chkAskLocAtStartup.Height;
@@ -1005,9 +1005,7 @@ namespace CyreZo
 				} 
 				if(chkHibernateStandby.Checked)
 				{
-					PowerMgmtPrefs mytemp = new PowerMgmtPrefs();
-					mytemp = PowerMgmtPrefs.HibernateAndStandby;
-					GUIFuncLib.DataHandler.ZMPreferences.HibernatePreferences.PowerManagement = mytemp;
+					GUIFuncLib.DataHandler.ZMPreferences.HibernatePreferences.PowerManagement = PowerMgmtPrefs.HibernateAndStandby;
 				}
 				else
 				{

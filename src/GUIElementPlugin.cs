@@ -38,7 +38,7 @@ namespace CyreZo
                  {
                      FrmLogFiles frmLogFilesTemp = new FrmLogFiles();
                      frmLogFilesTemp.TopMost = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AlwaysOnTop;
-                     frmLogFilesTemp.ShowDialog((System.Windows.Forms.IWin32Window)guiPluginController);
+                     frmLogFilesTemp.ShowDialog(guiPluginController);
                  }
                  if (arguments[0].ToString() == "OPENDIAGNOSTICS")
                  {
@@ -163,7 +163,7 @@ namespace CyreZo
                 FrmLogFiles frmLogFilesTemp = new FrmLogFiles();
                 if (GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AlwaysOnTop)
                     frmLogFilesTemp.TopMost = true;
-                frmLogFilesTemp.ShowDialog((System.Windows.Forms.IWin32Window)guiPluginController);
+                frmLogFilesTemp.ShowDialog(guiPluginController);
             }
             catch (Exception err)
             {
@@ -215,7 +215,7 @@ namespace CyreZo
             try
             {
                 FrmChPwd frmChPwdTemp = new FrmChPwd();
-                frmChPwdTemp.ShowDialog((System.Windows.Forms.IWin32Window)guiPluginController);
+                frmChPwdTemp.ShowDialog(guiPluginController);
             }
             catch (Exception err)
             {
@@ -228,7 +228,7 @@ namespace CyreZo
             try
             {
                 FrmVPNSettings frmVPNSettingsTemp = new FrmVPNSettings();
-                frmVPNSettingsTemp.ShowDialog((System.Windows.Forms.IWin32Window)guiPluginController);
+                frmVPNSettingsTemp.ShowDialog(guiPluginController);
             }
             catch (Exception err)
             {
