@@ -209,9 +209,9 @@ namespace CyreZo
 		{
 			try
 			{
-				int i, max;
-				int max2 = GUIFuncLib.DataHandler.CriticalDetails.MaxBespokeApps;
-				max = max2*4;
+				int i, intCount;
+				int intMaxApps = GUIFuncLib.DataHandler.CriticalDetails.MaxBespokeApps;
+				intCount = intMaxApps*4;
 				int intIndex;
 				CheckBox chkShowInShortcut;
 				TextBox txtAppName;
@@ -220,7 +220,7 @@ namespace CyreZo
 				ba.Clear();
 				i=0; 
 				intIndex=0;
-				while (i<max)
+				while (i<intCount)
 				{	
 					chkShowInShortcut = (CheckBox)pnlInner.Controls[i];
 					txtAppName = (TextBox)pnlInner.Controls[i+1];
@@ -239,7 +239,7 @@ namespace CyreZo
 					}
 					i+=4;
 				}
-				while (ba.Count<max2)
+				while (ba.Count<intMaxApps)
 				{
 					ba.Add(new BespokeAppConfig());
 					intIndex++;
