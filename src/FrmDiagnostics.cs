@@ -35,8 +35,6 @@ namespace CyreZo
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 
-		private string strProfilePath="";
-
 		#region Constructor
 
 		public FrmDiagnostics()
@@ -337,8 +335,6 @@ namespace CyreZo
 
 		private void getDiagnosticsInfo(string strBearer)
 		{
-			HardwareDevice hwInfo = null;
-
 			lblStatus.Text = GUIFuncLib.ActiveLang.getString(Common.RetrievingDiag);
 			Application.DoEvents();
 

@@ -57,7 +57,6 @@ namespace CyreZo
 		private void fillLogs()
 		{
 			string[] logs=null;
-			int p;
 			string strPart=null;
 			FlexListItem item;
 			string strLogPath = System.IO.Path.Combine(Application.StartupPath,"Logs");//C8199
@@ -69,7 +68,6 @@ namespace CyreZo
             logs = GUIFuncLib.getLogFiles(strLogPath, GUIFuncLib.DataHandler.ZMToolkitPreferences.LogFrequency);//C8199
             for (int i = 0; i < logs.Length; i++)
 			{
-				p = logs[i].LastIndexOf("\\");
 				strPart = Path.GetFileNameWithoutExtension(logs[i]);
 				item = new FlexListItem(strPart, logs[i], null);
 				if(lblCurDate.Text != "" && item.ItemText == lblCurDate.Text)
@@ -278,8 +276,7 @@ namespace CyreZo
 
 		void emailLog(string strPath)
 		{
-			DirectoryInfo  di;
-			string strFileName=null , strDestPath=null;			
+			string strDestPath=null;			
 			bool CABGenerated = false;
 			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;//C6960
 			try

@@ -66,7 +66,6 @@ namespace CyreZo
 		private const int PURGE_DAYS = 31;
 		private const int SCAN_DURATION_MIN = 3;
 		private const int SCAN_DURATION_MAX = 10;
-		private MelsatiaPrefs zafariprefs = null;
 		private System.ComponentModel.Container components = null;
 
 		#region Constructor, Dispose

@@ -26,10 +26,6 @@ namespace CyreZo
 		NetworkType ActiveType { get; }
 	}
 
-	public class HardwareDevice
-	{
-	}
-
 	/// <summary>
 	/// The diagnostics of one bearer: the client's version, the bearer and its device.
 	/// </summary>
