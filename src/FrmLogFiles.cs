@@ -305,8 +305,10 @@ namespace CyreZo
 					}
 					catch(Exception ee)
 					{						
-						if(ee.Message.ToLower().IndexOf("install")>0)
+						if(ee.Message.ToLower().IndexOf("install")>=0)
 							DisplayMessage.Show(ee.Message,GUIFuncLib.ActiveLang.getString(Common.MobilityClient), GUIElementPlugin.guiPluginController,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+						else
+							showNotification("Unable to send the Email.");
 					}
 					if (System.IO.Directory.Exists(System.IO.Path.Combine(Application.StartupPath,"ZMLogs")))
 						System.IO.Directory.Delete(System.IO.Path.Combine(Application.StartupPath,"ZMLogs"),true);
@@ -351,9 +353,8 @@ namespace CyreZo
 				psi.WindowStyle							= System.Diagnostics.ProcessWindowStyle.Hidden;
 				proc.StartInfo							= psi;
 				proc.Start();
-				proc.WaitForExit(25*1000);
+				bGenerated = proc.WaitForExit(25*1000) && proc.ExitCode == 0;
 				proc.Close();
-				bGenerated = true;
 			}
 			catch(Exception ex)
 			{
