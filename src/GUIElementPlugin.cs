@@ -39,6 +39,7 @@ namespace CyreZo
                      FrmLogFiles frmLogFilesTemp = new FrmLogFiles();
                      frmLogFilesTemp.TopMost = GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AlwaysOnTop;
                      frmLogFilesTemp.ShowDialog(guiPluginController);
+                     frmLogFilesTemp.Dispose();
                  }
                  if (arguments[0].ToString() == "OPENDIAGNOSTICS")
                  {
@@ -164,6 +165,7 @@ namespace CyreZo
                 if (GUIFuncLib.DataHandler.ZMPreferences.MelsatiaPreferences.AlwaysOnTop)
                     frmLogFilesTemp.TopMost = true;
                 frmLogFilesTemp.ShowDialog(guiPluginController);
+                frmLogFilesTemp.Dispose();
             }
             catch (Exception err)
             {
@@ -216,6 +218,7 @@ namespace CyreZo
             {
                 FrmChPwd frmChPwdTemp = new FrmChPwd();
                 frmChPwdTemp.ShowDialog(guiPluginController);
+                frmChPwdTemp.Dispose();
             }
             catch (Exception err)
             {
@@ -229,6 +232,7 @@ namespace CyreZo
             {
                 FrmVPNSettings frmVPNSettingsTemp = new FrmVPNSettings();
                 frmVPNSettingsTemp.ShowDialog(guiPluginController);
+                frmVPNSettingsTemp.Dispose();
             }
             catch (Exception err)
             {
