@@ -403,8 +403,8 @@ namespace CyreZo
 
 		private void chkMSCHAP_CheckedChanged(object sender, System.EventArgs e)
 		{
-			chkolderMSCHAP.Enabled=chkMSCHAP.Checked;
-			chkUserWindowsLogon.Enabled=true;
+			chkolderMSCHAP.Enabled=chkMSCHAP.Checked && optProtocolAllowed.Checked;
+			chkUserWindowsLogon.Enabled=optProtocolAllowed.Checked;
 			
 			if(!chkMSCHAP.Checked && !chkMSCHAPV2.Checked)
 				chkUserWindowsLogon.Enabled=false;
@@ -428,6 +428,7 @@ namespace CyreZo
 			this.chkPAP.Checked=objSettings.PAPRequired;
 			this.chkSPAP.Checked=objSettings.SPAPRequired;
 			this.chkUserWindowsLogon.Checked=objSettings.UseWindowLogon;
+			chkMSCHAP_CheckedChanged(this, EventArgs.Empty);
 		}
 
 		private void imgSave_Click(object sender, System.EventArgs e)
@@ -473,7 +474,7 @@ namespace CyreZo
 
 		private void chkMSCHAPV2_CheckedChanged(object sender, System.EventArgs e)
 		{
-			chkUserWindowsLogon.Enabled=true;
+			chkUserWindowsLogon.Enabled=optProtocolAllowed.Checked;
 			
 			if(!chkMSCHAP.Checked && !chkMSCHAPV2.Checked)
 				chkUserWindowsLogon.Enabled=false;
