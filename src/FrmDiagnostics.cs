@@ -355,6 +355,9 @@ namespace CyreZo
 			catch(Exception ex)
 			{
 				this.Cursor = Cursors.Default;
+				objDiag = null;
+				dgBearer.SetDataBinding(null,"");
+				lblStatus.Text = GUIFuncLib.ActiveLang.getString(Common.DiagInfoNotRetrieved);
 				GUIFuncLib.ActiveBugsHandler.Log(ex,"CyreZo");
 			}
 			finally
@@ -497,6 +500,7 @@ namespace CyreZo
 				catch(Exception ex)
 				{
 					GUIFuncLib.ActiveBugsHandler.Log(ex,"CyreZo");
+					DisplayMessage.Show(GUIFuncLib.ActiveLang.getString(Common.DiagInfoNotSaved),this,MessageBoxButtons.OK,MessageBoxIcon.Error);
 				}
 			}
 		}		

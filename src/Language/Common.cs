@@ -46,6 +46,8 @@ namespace CyreZo
 		public const string Current_Log = "Current_Log";
 		public const string Daily = "Daily";
 		public const string Day = "Day";
+		public const string DiagInfoNotRetrieved = "DiagInfoNotRetrieved";
+		public const string DiagInfoNotSaved = "DiagInfoNotSaved";
 		public const string DiagInfoSaved = "DiagInfoSaved";
 		public const string Diagnostics = "Diagnostics";
 		public const string DiagnosticsAdpaterSelected = "DiagnosticsAdpaterSelected";
