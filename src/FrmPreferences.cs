@@ -244,7 +244,6 @@ namespace CyreZo
 			this.ClientRegionColor = Color.White;
 			this.CaptionBackgroundColor = GUIFuncLib.ActiveSkin.COLORS_FILL_PANEL_HEADER_BACKGROUND;
 			this.CaptionText = GUIFuncLib.ActiveLang.getString(Common.Preferences);
-			this.CaptionText = "Preferences";
 			this.ClientCaptionFont = GUIFuncLib.ActiveSkin.FONTS_CAPTION_BOLD;
 			this.CaptionTextColor = GUIFuncLib.ActiveSkin.COLORS_FILL_NEW_PANEL_BACKGROUND;
 			this.CaptionImage = GUIFuncLib.ActiveSkin.IMAGES_PREFERENCES;
@@ -1027,7 +1026,6 @@ namespace CyreZo
 		{
 			if (!savePrefs(false))
 				return;
-			GUIElementPlugin.guiPluginController.PerformGUIAct(MainPluginActs.CLIENT_CONNECT);
 			DisplayMessage.Show(GUIFuncLib.ActiveLang.getString(Common.PreferencesUpdatedSuccessfully), this, MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
