@@ -244,10 +244,10 @@ namespace CyreZo
 
 
 
-			lblMsg.Font = GUIFuncLib.ActiveSkin.FONTS_DATA;
-			lblMsg.ForeColor = GUIFuncLib.ActiveSkin.COLORS_FORE_MESSAGE_TEXT;
+			zmLabel1.Font = GUIFuncLib.ActiveSkin.FONTS_DATA;
+			zmLabel1.ForeColor = GUIFuncLib.ActiveSkin.COLORS_FORE_MESSAGE_TEXT;
 
-			lblMsg.Text = GUIFuncLib.ActiveLang.getString(Common.Bespoke_Applications_Message );
+			zmLabel1.Text = GUIFuncLib.ActiveLang.getString(Common.Bespoke_Applications_Message );
 
 			lblAdd.Text = GUIFuncLib.ActiveLang.getString(Common.AddToShortcutBar);
 			lblShortAppName.Text = GUIFuncLib.ActiveLang.getString(Common.ApplicationName);

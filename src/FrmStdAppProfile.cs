@@ -67,7 +67,7 @@ namespace CyreZo
 			lblIntranet.Text = GUIFuncLib.ActiveLang.getString(Common.Intranet);
 			lblMessaging.Text = GUIFuncLib.ActiveLang.getString(Common.MessagingButtons);
 			lblApplications.Text = GUIFuncLib.ActiveLang.getString(Common.ApplicationsButtons);
-			imgButtonBrVPN.Caption = imgButtonBrIM.Caption = imgButtonBrEmail.Caption = imgButtonCustom5.Caption = imgButtonCustom4.Caption = imgButtonCustom3.Caption = imgButtonCustom2.Caption = imgButtonCustom1.Caption = imgButtonIntranet.Caption = imgButtonInternet.Caption = GUIFuncLib.ActiveLang.getString(Common.Browse);
+			imgButtonBrVPN.Caption = imgButtonBrIM.Caption = imgButtonBrEmail.Caption = imgButtonCustom7.Caption = imgButtonCustom6.Caption = imgButtonCustom5.Caption = imgButtonCustom4.Caption = imgButtonCustom3.Caption = imgButtonCustom2.Caption = imgButtonCustom1.Caption = imgButtonIntranet.Caption = imgButtonInternet.Caption = GUIFuncLib.ActiveLang.getString(Common.Browse);
 			imgButtonOk.Caption= "&" + GUIFuncLib.ActiveLang.getString(Common.Ok);
 
 			lblAppName.TextAlign = lblApp2.TextAlign = ContentAlignment.MiddleLeft;
