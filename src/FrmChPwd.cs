@@ -597,7 +597,6 @@ namespace CyreZo
 			flCombo.Items.Add(new FlexListItem(GUIFuncLib.ActiveLang.getString(Common.YrPlaceBirth), Common.YrPlaceBirth));
 			flCombo.Items.Add(new FlexListItem(GUIFuncLib.ActiveLang.getString(Common.YrFavActor), Common.YrFavActor));
 			flCombo.Items.Add(new FlexListItem(GUIFuncLib.ActiveLang.getString(Common.YrFavActress), Common.YrFavActress));
-			flCombo.Items.Add(new FlexListItem(GUIFuncLib.ActiveLang.getString(Common.YrFavColor), Common.YrFavColor));
 			flCombo.Items.Add(new FlexListItem(GUIFuncLib.ActiveLang.getString(Common.YrFavFlower), Common.YrFavFlower));
 			flCombo.Items.Add(new FlexListItem(GUIFuncLib.ActiveLang.getString(Common.YrFavAnimal), Common.YrFavAnimal));
 			flCombo.Items.Add(new FlexListItem(GUIFuncLib.ActiveLang.getString(Common.YrDrvLicense), Common.YrDrvLicense));
