@@ -195,6 +195,7 @@ namespace CyreZo
 			sf.HotkeyPrefix = HotkeyPrefix.Show;
 			using (Brush brText = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
 				e.Graphics.DrawString(m_strCaption, Font, brText, ClientRectangle, sf);
+			sf.Dispose();
 			if (ShowFocusRect && Focused)
 				ControlPaint.DrawFocusRectangle(e.Graphics, Rectangle.Inflate(ClientRectangle, -3, -3));
 		}
